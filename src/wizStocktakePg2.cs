@@ -1,0 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace CountStock
+{
+    // SKELETON: to be written
+    public partial class wizStocktakePg2 : Form
+    {
+        public void SetStep(int intStep) { }
+        public void SetNewStocktake() { }
+        public void SetNewStockCount() { }
+    }
+}
