@@ -214,7 +214,7 @@ namespace CountStock
             bool boolOK = true;
             if (TCPclient != null && TCPclient.Connected)
             {
-                var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "\\StockTakes\\");
+                var directory = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "\\Stocktakes\\");
                 if (directory.Exists)
                 {
 

@@ -30,14 +30,15 @@ namespace CountStock
             "Packaging", "Department", "CostPrice", "SellPrice", "Qty" };
 
         /// <summary>
-        /// Creates the settings file only if the stock file step succeeded. Returns false if either
-        /// step fails, after its error has already been shown.
+        /// Creates the settings file, then the devices file, each only if the step before succeeded.
+        /// Returns false if any step fails, after its error has already been shown.
         /// </summary>
         public static bool OpenDatabase()
         {
             bool boolNoError = true;
             boolNoError = CreateNewStockFile(sqlConnectionString,true);
             if (boolNoError) boolNoError = clsSettings.CreateSettingsFile();
+            if (boolNoError) boolNoError = clsDevices.CreateNewDeviceFile();
             return boolNoError;
         }
 
