@@ -342,7 +342,7 @@ namespace CountStock
         {
             foreach (var tC in lstConnectedClients)
             {
-                if ((EndPoint) Client == tC.tcpClient.Client.RemoteEndPoint)
+                if (((EndPoint) Client).Equals(tC.tcpClient.Client.RemoteEndPoint))
                 {
                     clsTCP.SendFile("data.sqlite", AppDomain.CurrentDomain.BaseDirectory + "data.sqlite", tC.tcpClient);
                     break;
@@ -361,7 +361,7 @@ namespace CountStock
 
             foreach (var tC in lstConnectedClients)
             {
-                if ((EndPoint) Client == tC.tcpClient.Client.RemoteEndPoint)
+                if (((EndPoint) Client).Equals(tC.tcpClient.Client.RemoteEndPoint))
                 {
                     byte[] buffer = Encoding.ASCII.GetBytes(strData);
                     tC.tcpClient.Client.Send(buffer);
