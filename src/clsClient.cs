@@ -107,6 +107,7 @@ namespace CountStock
                         {
                             clsSettings.lstConnectionLogs.Add("Client: Received Error");
                         }
+                        boolIsConnected = false;//The server has closed the connection
                         MessageBox.Show(strData.Replace("!ERROR:", ""));
                     }
 
