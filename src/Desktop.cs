@@ -158,7 +158,7 @@ namespace CountStock
         {
             try
             {
-                if (label.InvokeRequired)
+                if (this.InvokeRequired)
                 {
                     var d = new SetLabelTextCallback(this.SetLabelText);
                     this.Invoke(d, new object[] { label, text });
@@ -227,7 +227,7 @@ namespace CountStock
         {
             try
             {
-                if (this.lstConnected.InvokeRequired)
+                if (this.InvokeRequired)
                 {
                     var d = new SetEndPointCallback(this.SetClientList);
                     this.Invoke(d, new object[] { lstConnected });

@@ -351,7 +351,6 @@ namespace CountStock
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.BackColor = System.Drawing.Color.Gray;
             this.BackgroundImage = global::CountStock.Properties.Resources.CountStock;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
