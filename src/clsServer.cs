@@ -44,6 +44,7 @@ namespace CountStock
 
                 LoopClients();
             }
+            catch (ThreadAbortException) { }//Program closing
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
@@ -79,6 +80,7 @@ namespace CountStock
                     udpServer.Send(sendBytes, sendBytes.Length, iPEndPoint); // reply back
                 }
             }
+            catch (ThreadAbortException) { }//Program closing
             catch(Exception ex)
             {
                 MessageBox.Show(ex.Message);
