@@ -124,7 +124,7 @@ namespace CountStock
                     if (strData.Contains("!SendStocktake"))
                     {
                         //Server is requesting all completed files
-                        SendStocktakes();
+                        new Thread(SendStocktakes) { IsBackground = true }.Start();//Keep receiving, so each !filereceived is handled as it comes
                         continue;
                     }
 
