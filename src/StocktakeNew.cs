@@ -183,7 +183,7 @@ namespace CountStock
         /// the file system refuses to create, or the extra punctuation below. Any exception also
         /// gives false, so an unwritable temp folder rejects every description.
         /// </summary>
-        public bool IsFileNameValid(string file, bool removePath = false)
+        public static bool IsFileNameValid(string file, bool removePath = false)
         {
             try
             {

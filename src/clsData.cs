@@ -547,7 +547,7 @@ string strPackaging, string strDepartment, string strCostPrice, string strSellPr
         public static string CreateNewStocktakeFile(string strLocation, string strDescription)
         {
             string strFolderName = "Stocktakes\\" + strLocation;
-            System.IO.Directory.CreateDirectory(strFolderName);
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + strFolderName);
             string strFilePath = @"Data Source=" + AppDomain.CurrentDomain.BaseDirectory + strFolderName + "\\" + System.DateTime.Now.ToString("yyyyMMdd") + " " +  strDescription + ".sqlite";
             // Opening the connection creates the file. If one already exists for the same day and
             // description, its earlier rows are kept.
@@ -563,7 +563,7 @@ string strPackaging, string strDepartment, string strCostPrice, string strSellPr
         public static string CreateNewStocktakeFinalizeFile(string strLocation, string strDescription)
         {
             string strFolderName = "Finalize\\" + strLocation;
-            System.IO.Directory.CreateDirectory(strFolderName);
+            System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + strFolderName);
             string strExistingFile = @"" + AppDomain.CurrentDomain.BaseDirectory + "data.sqlite";
             string strDestinationFile = @"" + AppDomain.CurrentDomain.BaseDirectory + strFolderName + "\\" + System.DateTime.Now.ToString("yyyyMMdd") + " " + strDescription + ".sqlite";
 
@@ -581,7 +581,7 @@ string strPackaging, string strDepartment, string strCostPrice, string strSellPr
             try
             {
                 string strPendingFolder = "Finalize\\"+strLocation+"\\Pending";
-                System.IO.Directory.CreateDirectory(strPendingFolder);
+                System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + strPendingFolder);
 
                 string strDestinationFile = @"" + AppDomain.CurrentDomain.BaseDirectory + strPendingFolder + "\\" + strFileName;
                 int intFileNameAppend = 0;
