@@ -1,12 +1,23 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace CountStock
 {
-    // SKELETON: to be written
     public partial class PleaseWait : Form
     {
-        public void SetMessage(string strMessage) { }
+        public PleaseWait()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Changes the message and repaints it at once, because callers keep the UI thread busy
+        /// and only pump messages with Application.DoEvents.
+        /// </summary>
+        public void SetMessage(string strMessage)
+        {
+            lblMessage.Text = strMessage;
+            lblMessage.Refresh();
+        }
     }
 }
