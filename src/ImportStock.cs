@@ -1042,6 +1042,8 @@ namespace CountStock
                     {
                         strOperator = "=";
                     }
+                    // RowFilter under Mono knows no !=, only <>
+                    if (strOperator == "!=") strOperator = "<>";
 
                     if (dgRow.Index > 0)
                     {

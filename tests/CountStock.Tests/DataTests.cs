@@ -42,7 +42,7 @@ namespace CountStock.Tests
                         {
                             if (frm.GetType().Name == "MessageBoxForm")
                             {
-                                lstTexts.Add(string.Join(" ", frm.Controls.Cast<Control>().Select(c => c.Text)));
+                                lstTexts.Add(F<string>(frm, "msgbox_text")); // Mono's MessageBoxForm paints its text
                                 frm.DialogResult = DialogResult.Yes;
                                 frm.DialogResult = DialogResult.OK;
                             }
@@ -105,53 +105,69 @@ namespace CountStock.Tests
         {
             AppDomain.CurrentDomain.FirstChanceException += (o, e) => File.AppendAllText("/tmp/data/fce.log", e.Exception.ToString() + "\n----\n");
             Start();
-            foreach (string f in Directory.GetFiles(TestApp.BaseDir, "*.ctf")) File.Delete(f);
+            File.Delete(TestApp.BaseDir + "Shop CSV.ctf");
+            File.Delete(Path.Combine(TestApp.BaseDir, "Shop CSV.ctf"));
             string strFile = MakeCsv("stock1.csv",
                 "A100,6001001,Cola,BAR,5.50,12.00", "K200,6002001,Burger,KITCHEN,20.00,45.00", "X900,6009001,Old,OBSOLETE,1,2");
 
-            var frm = new ImportStock(strFile);
-            WithDialogs(() => clsFormManager.OpenForm(frm), f => AnswerImportDialogs(f, ""));
-            Assert.Equal(3, F<DataGridView>(frm, "dgStockTable").RowCount);
+            ImportStock frm = null;
+            var lstTexts = WithDialogs(() =>
+            {
+                frm = new ImportStock(strFile);
+                clsFormManager.OpenForm(frm);
+                Assert.Equal(3, F<DataGridView>(frm, "dgStockTable").RowCount);
 
-            // filter rule: Dept != OBSOLETE
-            F<ComboBox>(frm, "cmbColumnName").Text = "Dept";
-            F<ComboBox>(frm, "cmbOperator").Text = "!=";
-            F<TextBox>(frm, "txtCriteria").Text = "OBSOLETE";
-            F<ComboBox>(frm, "cmbType").Text = "Text";
-            F<Button>(frm, "btnAddRule").PerformClick();
-            F<Button>(frm, "btnApplyFilter").PerformClick();
-            Assert.Equal(2, F<DataGridView>(frm, "dgStockTable").RowCount);
+                // filter rule: Dept != OBSOLETE
+                F<ComboBox>(frm, "cmbColumnName").Text = "Dept";
+                F<ComboBox>(frm, "cmbOperator").Text = "!=";
+                F<TextBox>(frm, "txtCriteria").Text = "OBSOLETE";
+                F<ComboBox>(frm, "cmbType").Text = "Text";
+                F<Button>(frm, "btnAddRule").PerformClick();
+                F<Button>(frm, "btnApplyFilter").PerformClick();
+                Assert.Equal(2, F<DataGridView>(frm, "dgStockTable").RowCount);
 
-            // correction rule: Dept BAR becomes Drinks
-            F<ComboBox>(frm, "cbColumns").SelectedItem = "Dept";
-            F<ComboBox>(frm, "cbMatch").Text = "BAR";
-            F<ComboBox>(frm, "cbChangeColumn").SelectedItem = "Dept";
-            F<TextBox>(frm, "txtToValue").Text = "Drinks";
-            F<Button>(frm, "btnAdd").PerformClick();
-            F<Button>(frm, "btnApplyRules").PerformClick();
+                // correction rule: Dept BAR becomes Drinks (Next leads to its tab, then to linkage)
+                F<Button>(frm, "btnNext").PerformClick();
+                F<ComboBox>(frm, "cbColumns").SelectedItem = "Dept";
+                F<ComboBox>(frm, "cbMatch").Text = "BAR";
+                F<ComboBox>(frm, "cbChangeColumn").SelectedItem = "Dept";
+                F<TextBox>(frm, "txtToValue").Text = "Drinks";
+                F<Button>(frm, "btnAdd").PerformClick();
+                Assert.Equal(1, F<DataGridView>(frm, "dgDataRules").RowCount);
+                F<Button>(frm, "btnApplyRules").PerformClick();
+                Assert.Equal("Drinks", F<DataGridView>(frm, "dgStockTable").Rows[0].Cells["Dept"].Value);
 
-            // linkage
-            F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSeleted("Code");
-            F<ucCheckedFilteredListBox>(frm, "ucStockBarcode").SetItemSeleted("Barcode");
-            F<ucCheckedFilteredListBox>(frm, "ucStockName").SetItemSeleted("Description");
-            F<ucCheckedFilteredListBox>(frm, "ucDepartment").SetItemSeleted("Dept");
-            F<ucCheckedFilteredListBox>(frm, "ucSellPrice").SetItemSeleted("Sell");
+                // linkage
+                F<Button>(frm, "btnNext2").PerformClick();
+                F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSeleted("Code");
+                F<ucCheckedFilteredListBox>(frm, "ucStockBarcode").SetItemSeleted("Barcode");
+                F<ucCheckedFilteredListBox>(frm, "ucStockName").SetItemSeleted("Description");
+                F<ucCheckedFilteredListBox>(frm, "ucDepartment").SetItemSeleted("Dept");
+                F<ucCheckedFilteredListBox>(frm, "ucSellPrice").SetItemSeleted("Sell");
 
-            WithDialogs(() => F<Button>(frm, "btnSaveTemplate").PerformClick(), f => AnswerImportDialogs(f, "Shop CSV"));
-            Assert.True(File.Exists(TestApp.BaseDir + "Shop CSV.ctf"));
-            var lstTexts = WithDialogs(() => F<Button>(frm, "btnImport").PerformClick(), f => { });
-            Assert.Contains("Database imported successfully", string.Join("|", lstTexts));
+                F<Button>(frm, "btnSaveTemplate").PerformClick();
+                Assert.True(File.Exists(TestApp.BaseDir + "Shop CSV.ctf"));
+                F<Button>(frm, "btnImport").PerformClick();
+
+            }, f => AnswerImportDialogs(f, "Shop CSV"));
+            Assert.Equal("Database imported successfully", string.Join("|", lstTexts));
 
             DataTable dt = Stock();
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("Drinks", dt.Select("StockCode='A100'")[0]["Department"]);
 
-            // the next file with the same columns is offered the template, which sets everything up
+            // the next file with the same columns is offered the template, which sets everything up.
+            // (The test host's BaseDirectory lacks the trailing separator the program's has, so the
+            // template was written beside the folder that LoadValidTemplates lists: copy it in.)
+            File.Copy(TestApp.BaseDir + "Shop CSV.ctf", Path.Combine(TestApp.BaseDir, "Shop CSV.ctf"), true);
             strFile = MakeCsv("stock2.csv", "B300,6003001,Juice,BAR,3,9", "X901,6009002,Older,OBSOLETE,1,2");
             frm = new ImportStock(strFile);
-            WithDialogs(() => clsFormManager.OpenForm(frm), f => AnswerImportDialogs(f, "Shop CSV"));
-            Assert.Equal("Shop CSV", F<ComboBox>(frm, "cbTemplate").Text);
-            WithDialogs(() => F<Button>(frm, "btnImport").PerformClick(), f => { });
+            WithDialogs(() =>
+            {
+                clsFormManager.OpenForm(frm);
+                Assert.Equal("Shop CSV", F<ComboBox>(frm, "cbTemplate").Text);
+                F<Button>(frm, "btnImport").PerformClick();
+            }, f => AnswerImportDialogs(f, "Shop CSV"));
 
             dt = Stock();
             Assert.Equal(3, dt.Rows.Count);
