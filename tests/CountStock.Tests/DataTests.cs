@@ -23,7 +23,14 @@ namespace CountStock.Tests
         /// dialog, input box, template choice) to answer on the UI thread. Returns the texts of the
         /// message boxes.
         /// </summary>
-        static List<string> WithDialogs(Action action, Action<Form> answer)
+        /// <summary>Set while message boxes are to be answered No instead of Yes/OK.</summary>
+        static bool boolAnswerNo;
+
+        static List<string> WithDialogs(Action action, Action<Form> answer) =>
+            WithDialogs(action, f => { answer(f); return true; });
+
+        /// <summary>As above; a form the answer leaves (returns false) is offered again later.</summary>
+        static List<string> WithDialogs(Action action, Func<Form, bool> answer)
         {
             var lstTexts = new List<string>();
             var hshDone = new HashSet<Form>();
@@ -35,18 +42,20 @@ namespace CountStock.Tests
                     Thread.Sleep(300);
                     foreach (Form frm in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!frm.Modal || hshDone.Contains(frm)) continue;
-                        hshDone.Add(frm);
-                        File.AppendAllText("/tmp/data/dlg.log", frm.GetType().Name + " " + frm.Text + "\n");
+                        lock (hshDone)
+                        {
+                            if (!frm.Modal || hshDone.Contains(frm)) continue;
+                            hshDone.Add(frm);
+                        }
                         frm.BeginInvoke((Action)(() =>
                         {
                             if (frm.GetType().Name == "MessageBoxForm")
                             {
                                 lstTexts.Add(F<string>(frm, "msgbox_text")); // Mono's MessageBoxForm paints its text
-                                frm.DialogResult = DialogResult.Yes;
-                                frm.DialogResult = DialogResult.OK;
+                                frm.DialogResult = boolAnswerNo ? DialogResult.No
+                                    : frm.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes") ? DialogResult.Yes : DialogResult.OK;
                             }
-                            else answer(frm);
+                            else if (!answer(frm)) lock (hshDone) hshDone.Remove(frm);
                         }));
                     }
                 }
@@ -70,7 +79,7 @@ namespace CountStock.Tests
             if (frm is ValidTemplate)
             {
                 F<ListBox>(frm, "lstTemplate").SelectedItem = strTemplate;
-                F<Button>(frm, "btnSelect").PerformClick();
+                F<Button>(frm, F<ListBox>(frm, "lstTemplate").SelectedItem == null ? "btnCancel" : "btnSelect").PerformClick();
             }
             else if (All(frm).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Open"))
                 Press(frm, "Open");
@@ -103,7 +112,6 @@ namespace CountStock.Tests
         [Fact]
         public void ImportCsvWithRulesAndTemplateOfferedForNextFile()
         {
-            AppDomain.CurrentDomain.FirstChanceException += (o, e) => File.AppendAllText("/tmp/data/fce.log", e.Exception.ToString() + "\n----\n");
             Start();
             File.Delete(TestApp.BaseDir + "Shop CSV.ctf");
             File.Delete(Path.Combine(TestApp.BaseDir, "Shop CSV.ctf"));
@@ -173,6 +181,161 @@ namespace CountStock.Tests
             Assert.Equal(3, dt.Rows.Count);
             Assert.Equal("Drinks", dt.Select("StockCode='B300'")[0]["Department"]);
             Assert.Equal("Juice", dt.Select("StockCode='B300'")[0]["StockName"]);
+        }
+    
+        [Fact]
+        public void AutoImportFolderOpensImportAndArchivesFile()
+        {
+            Start();
+            // a folder of the test's own, as other runs on this machine share the desktop folder
+            clsSettings.DesktopFolderPath = Path.Combine(TestApp.BaseDir, "AutoImport");
+            if (Directory.Exists(clsSettings.DesktopFolderPath)) Directory.Delete(clsSettings.DesktopFolderPath, true);
+            Directory.CreateDirectory(clsSettings.DesktopFolderPath);
+            foreach (string f in Directory.GetFiles(TestApp.BaseDir, "*.ctf")) File.Delete(f);
+            string strFile = Path.Combine(clsSettings.DesktopFolderPath, "auto.csv");
+            string strArchived = Path.Combine(clsSettings.DesktopFolderPath, "archive", "auto.csv");
+            File.WriteAllLines(strFile, new[] { strHeader, "A100,6001001,Cola,BAR,5.50,12.00" });
+
+            // the Desktop's timer finds the file and shows the import; the user links the code and imports
+            var lstTexts = WithDialogs(() =>
+            {
+                var swWait = System.Diagnostics.Stopwatch.StartNew();
+                while (File.Exists(strFile) && swWait.Elapsed.TotalSeconds < 30) { Application.DoEvents(); Thread.Sleep(50); }
+            }, f =>
+            {
+                if (f is ImportStock)
+                {
+                    // wait until the file is loaded and no dialog of its own is open
+                    if (F<DataGridView>(f, "dgStockTable").RowCount == 0 ||
+                        Application.OpenForms.Cast<Form>().Last(x => x.Modal) != f) return false;
+                    F<ucCheckedFilteredListBox>(f, "ucStockCode").SetItemSeleted("Code");
+                    F<Button>(f, "btnImport").PerformClick();
+                }
+                else AnswerImportDialogs(f, "");
+                return true;
+            });
+
+            Assert.Contains("Database imported successfully", lstTexts);
+            Assert.False(File.Exists(strFile));
+            Assert.True(File.Exists(strArchived));
+            Assert.Equal("A100", Stock().Rows[0]["StockCode"]);
+        }
+
+        [Fact]
+        public void DataCorrectionChangesStockList()
+        {
+            Start();
+            clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola", "", "", "BAR", "5", "12");
+            clsData.AddOrUpdateStockRecord("", "K200", "2", "Burger", "", "", "KITCHEN", "20", "45");
+            var frm = new DataCorrection();
+            WithDialogs(() =>
+            {
+                clsFormManager.OpenForm(frm);
+                F<Button>(frm, "btnMainData").PerformClick();
+                F<ComboBox>(frm, "cbColumns").SelectedItem = "Department";
+                F<ComboBox>(frm, "cbMatch").Text = "BAR";
+                F<ComboBox>(frm, "cbChangeColumn").SelectedItem = "Department";
+                F<TextBox>(frm, "txtToValue").Text = "Drinks";
+                F<Button>(frm, "btnAdd").PerformClick();
+                F<Button>(frm, "btnApplyRules").PerformClick();
+            }, f => { });
+
+            DataTable dt = Stock();
+            Assert.Equal("Drinks", dt.Select("StockCode='A100'")[0]["Department"]);
+            Assert.Equal("KITCHEN", dt.Select("StockCode='K200'")[0]["Department"]);
+        }
+
+        static ViewStockDatabase OpenViewStock()
+        {
+            clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola 330ml", "", "", "Drinks", "5", "12");
+            clsData.AddOrUpdateStockRecord("", "A101", "2", "Lemonade 330ml", "", "", "Drinks", "5", "11");
+            clsData.AddOrUpdateStockRecord("", "K200", "3", "Burger", "", "", "Food", "20", "45");
+            var frm = new ViewStockDatabase();
+            clsFormManager.OpenForm(frm);
+            return frm;
+        }
+
+        [Fact]
+        public void ViewStockDatabaseListsAllThenSearches()
+        {
+            Start();
+            var frm = OpenViewStock();
+            var dgStock = F<DataGridView>(frm, "dgStock");
+            Assert.Equal(3, dgStock.RowCount);
+
+            F<ComboBox>(frm, "cmbColumn").SelectedItem = "StockName";
+            F<ComboBox>(frm, "cmbOperator").SelectedItem = "Contains";
+            F<TextBox>(frm, "txtValue").Text = "330";
+            F<Button>(frm, "btnSearch").PerformClick();
+            Assert.Equal(new[] { "A100", "A101" }, dgStock.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["StockCode"].Value.ToString()));
+        }
+
+        [Fact]
+        public void ViewStockDatabaseComparesNumbers()
+        {
+            Start();
+            var frm = OpenViewStock();
+            F<ComboBox>(frm, "cmbColumn").SelectedItem = "SellPrice";
+            F<ComboBox>(frm, "cmbOperator").SelectedItem = ">=";
+            F<TextBox>(frm, "txtValue").Text = "12";
+            F<Button>(frm, "btnSearch").PerformClick();
+            var dgStock = F<DataGridView>(frm, "dgStock");
+            Assert.Equal(new[] { "A100", "K200" }, dgStock.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["StockCode"].Value.ToString()));
+        }
+
+        [Fact]
+        public void DeleteStockEmptiesStockListAfterYes()
+        {
+            Start();
+            clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola", "", "", "", "5", "12");
+            clsData.AddOrUpdateStockRecord("", "K200", "2", "Burger", "", "", "", "20", "45");
+            var frm = new DeleteStock();
+            clsFormManager.OpenForm(frm);
+            Assert.EndsWith(": 2", F<Label>(frm, "lblStockCount").Text);
+
+            var lstTexts = WithDialogs(() => F<Button>(frm, "btnDelete").PerformClick(), f => { });
+            Assert.Single(lstTexts);
+            Assert.Equal(0, clsData.CountStockItems());
+            Assert.EndsWith(": 0", F<Label>(frm, "lblStockCount").Text);
+        }
+
+        [Fact]
+        public void DeleteStockKeepsStockListAfterNo()
+        {
+            Start();
+            clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola", "", "", "", "5", "12");
+            var frm = new DeleteStock();
+            clsFormManager.OpenForm(frm);
+            boolAnswerNo = true;
+            try { WithDialogs(() => F<Button>(frm, "btnDelete").PerformClick(), f => { }); }
+            finally { boolAnswerNo = false; }
+            Assert.Equal(1, clsData.CountStockItems());
+        }
+
+        [Fact]
+        public void LinkageListFilterKeepsTicksInTickOrder()
+        {
+            var uc = new ucCheckedFilteredListBox();
+            var frm = new Form();
+            frm.Controls.Add(uc);
+            frm.Show();
+            uc.AddItemArray(new[] { "Code", "Size", "Unit", "Description" });
+            var clbItems = F<CheckedListBox>(uc, "clbItems");
+            var txtFilter = F<TextBox>(uc, "txtFilter");
+
+            clbItems.SetItemChecked(clbItems.Items.IndexOf("Unit"), true);
+            txtFilter.Text = "si";
+            Assert.Equal(new object[] { "Size" }, clbItems.Items.Cast<object>());
+            clbItems.SetItemChecked(0, true);
+            txtFilter.Text = "";
+
+            Assert.Equal(new[] { "Unit", "Size" }, uc.GetChecked());
+            Assert.Equal(2, uc.GetCount());
+            Assert.True(clbItems.GetItemChecked(clbItems.Items.IndexOf("Unit")));
+            uc.ClearSeleted();
+            Assert.Equal(0, uc.GetCount());
+            Assert.Empty(clbItems.CheckedItems);
+            frm.Dispose();
         }
     }
 }
