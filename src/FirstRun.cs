@@ -1,12 +1,56 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace CountStock
 {
-    // SKELETON: to be written
     public partial class FirstRun : Form
     {
+        public FirstRun()
+        {
+            InitializeComponent();
+            pnlFirstRun.BackColor = clsSettings.cPanelColour;
+            txtServerPort.Text = clsSettings.intServerPort.ToString();
+        }
 
+        private void rdoClient_CheckedChanged(object sender, EventArgs e)
+        {
+            txtServerAddress.Enabled = rdoClient.Checked;
+            txtServerPort.Enabled = rdoClient.Checked;
+        }
+
+        /// <summary>
+        /// A server goes on to CaptureLicense, which saves the settings with the licence key or
+        /// trial. A client saves the server's address and port and keeps the licence key.
+        /// </summary>
+        private void btnContinue_Click(object sender, EventArgs e)
+        {
+            if (rdoServer.Checked)
+            {
+                CaptureLicense cl = new CaptureLicense();
+                cl.ShowDialog();
+                Close();
+                return;
+            }
+
+            int intPort;
+            if (txtServerAddress.Text.Trim() == "")
+            {
+                MessageBox.Show("Please enter the address of the server", "Error");
+                txtServerAddress.Focus();
+                return;
+            }
+            if (!int.TryParse(txtServerPort.Text, out intPort))
+            {
+                MessageBox.Show("Please enter the server port as a number", "Error");
+                txtServerPort.Focus();
+                return;
+            }
+
+            if (clsSettings.WriteSettingsFile(clsSettings.strBackground, false, txtServerAddress.Text.Trim(), intPort))
+            {
+                MessageBox.Show("This software has been set up as a client. Please start the application again to connect to the server", "Information");
+                Close();
+            }
+        }
     }
 }

@@ -234,7 +234,7 @@ namespace CountStock
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            
+            MessageBox.Show(Application.ProductName + " version " + Application.ProductVersion, "About");
         }
 
         private void exportFinalizedStocktakeToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,3 +1,8 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -5,15 +10,166 @@ namespace CountStock.Tests
 {
     public class StartupTests
     {
-        [Fact]
-        public void DesktopCountsLocationsAndStock()
+        public StartupTests()
         {
-            TestApp.Start();
-            clsData.AddLocation("Shop");
-            clsData.AddOrUpdateStockRecord("1", "C1", "B1", "Tea", "", "", "", "1", "2");
-            var texts = TestApp.AnswerMessageBoxes(() => MessageBox.Show("hello"));
-            Assert.Contains("hello", string.Join("|", texts));
-            Assert.Equal(1, clsData.CountStockItems());
+            // ReadSettingsFile (in TestApp.Start) finds the images only in a resource set that is
+            // already loaded, as Main.Designer loads it in the program.
+            var imgLoaded = Properties.Resources.CountStock;
+        }
+
+        /// <summary>Finds a control of a form by its designer name.</summary>
+        static T Ctl<T>(Control frm, string strName) where T : Control
+        {
+            return (T)frm.Controls.Find(strName, true).Single();
+        }
+
+        [Fact]
+        public void MainWindowOpensDesktop()
+        {
+            TestApp.Start(false, "0");
+            var main = new Main();
+            main.Show();
+            Assert.Same(main, clsSettings.frmDesktop.MdiParent);
+            Assert.True(clsSettings.frmDesktop.Visible);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void AboutShowsNameAndVersion()
+        {
+            TestApp.Start(false, "0");
+            var main = new Main();
+            var mnuHelp = (ToolStripMenuItem)main.MainMenuStrip.Items["helpToolStripMenuItem"];
+            var texts = TestApp.AnswerMessageBoxes(() => mnuHelp.DropDownItems["aboutToolStripMenuItem"].PerformClick());
+            Assert.Contains(Application.ProductVersion, Assert.Single(texts));
+            main.Dispose();
+        }
+
+        [Fact]
+        public void FirstRunServerStartsTrial()
+        {
+            TestApp.Start(true, "0");
+            var fr = new FirstRun();
+            clsFormManager.OpenForm(fr);
+            // CaptureLicense opens modally: press its Trial button once it is up.
+            var t = new Thread(() =>
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    Thread.Sleep(200);
+                    var cl = Application.OpenForms.OfType<CaptureLicense>().FirstOrDefault();
+                    if (cl == null || !cl.Visible) continue;
+                    cl.BeginInvoke((Action)(() => Ctl<Button>(cl, "btnTrial").PerformClick()));
+                    return;
+                }
+            }) { IsBackground = true };
+            t.Start();
+            var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(fr, "btnContinue").PerformClick());
+            t.Join();
+            Assert.Contains("restart", string.Join("|", texts));
+            Assert.True(fr.IsDisposed);
+            clsSettings.ReadSettingsFile();
+            Assert.Equal("1", clsSettings.strLicKey);
+            Assert.True(clsSettings.boolIsServer);
+        }
+
+        [Fact]
+        public void FirstRunClientSavesServerAddress()
+        {
+            TestApp.Start(true, "0");
+            var fr = new FirstRun();
+            clsFormManager.OpenForm(fr);
+            Ctl<RadioButton>(fr, "rdoClient").Checked = true;
+            Ctl<TextBox>(fr, "txtServerAddress").Text = "127.0.0.1";
+            Ctl<TextBox>(fr, "txtServerPort").Text = "5001";
+            var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(fr, "btnContinue").PerformClick());
+            Assert.Contains("start the application again", Assert.Single(texts));
+            clsSettings.ReadSettingsFile();
+            Assert.False(clsSettings.boolIsServer);
+            Assert.Equal("127.0.0.1", clsSettings.strServerAddress);
+            Assert.Equal(5001, clsSettings.intServerPort);
+            Assert.Equal("0", clsSettings.strLicKey);
+        }
+
+        [Fact]
+        public void FirstRunClientRefusesPortThatIsNotANumber()
+        {
+            TestApp.Start(true, "0");
+            var fr = new FirstRun();
+            clsFormManager.OpenForm(fr);
+            Ctl<RadioButton>(fr, "rdoClient").Checked = true;
+            Ctl<TextBox>(fr, "txtServerAddress").Text = "127.0.0.1";
+            Ctl<TextBox>(fr, "txtServerPort").Text = "50a";
+            var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(fr, "btnContinue").PerformClick());
+            Assert.Contains("port as a number", Assert.Single(texts));
+            Assert.False(fr.IsDisposed);
+            clsSettings.ReadSettingsFile();
+            Assert.True(clsSettings.boolIsServer);
+        }
+
+        [Fact]
+        public void SettingsSavesAndKeepsLicenceKey()
+        {
+            TestApp.Start(true, "1");
+            var frm = new Settings();
+            clsFormManager.OpenForm(frm);
+            Assert.Equal("BG-Red", Ctl<ComboBox>(frm, "cmbBackground").Text);
+            Ctl<RadioButton>(frm, "rdoClient").Checked = true;
+            Ctl<TextBox>(frm, "txtServerPort").Text = "5002";
+            var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnSave").PerformClick());
+            Assert.Contains("next time", Assert.Single(texts));
+            clsSettings.ReadSettingsFile();
+            Assert.False(clsSettings.boolIsServer);
+            Assert.Equal(5002, clsSettings.intServerPort);
+            Assert.Equal("127.0.0.1", clsSettings.strServerAddress);
+            Assert.Equal("1", clsSettings.strLicKey);
+        }
+
+        [Fact]
+        public void SettingsRefusesEmptyServerAddress()
+        {
+            TestApp.Start(true, "1");
+            var frm = new Settings();
+            clsFormManager.OpenForm(frm);
+            Ctl<TextBox>(frm, "txtServerAddress").Text = " ";
+            var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnSave").PerformClick());
+            Assert.Contains("address of the server", Assert.Single(texts));
+            clsSettings.ReadSettingsFile();
+            Assert.Equal("127.0.0.1", clsSettings.strServerAddress);
+        }
+
+        [Fact]
+        public void ConnectionLogsShowsServerLinesWhenClientConnects()
+        {
+            TestApp.Start(true, "1");
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            clsSettings.intServerPort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            var frm = new ConnectionLogs();
+            clsFormManager.OpenForm(frm);
+            Ctl<CheckBox>(frm, "chkConnectionLogging").Checked = true;
+            Assert.True(clsSettings.boolConnectionLogging);
+            new Thread(clsServer.StartListening) { IsBackground = true }.Start();
+            Thread.Sleep(500);
+            var lstLogs = Ctl<ListBox>(frm, "lstLogs");
+            using (var client = new TcpClient("127.0.0.1", clsSettings.intServerPort))
+            {
+                for (int i = 0; i < 50 && !lstLogs.Items.Cast<string>().Any(s => s.StartsWith("Server: Connected: 127.0.0.1")); i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                }
+            }
+            Assert.Contains("Server: Client Found", lstLogs.Items.Cast<string>());
+            Assert.Contains(lstLogs.Items.Cast<string>(), s => s.StartsWith("Server: Connected: 127.0.0.1"));
+
+            Ctl<Button>(frm, "btnClear").PerformClick();
+            Assert.Empty(lstLogs.Items);
+            Assert.Empty(clsSettings.lstConnectionLogs);
+            Ctl<CheckBox>(frm, "chkConnectionLogging").Checked = false;
+            Assert.False(clsSettings.boolConnectionLogging);
         }
     }
 }
