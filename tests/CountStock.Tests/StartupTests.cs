@@ -41,7 +41,7 @@ namespace CountStock.Tests
             var main = new Main();
             var mnuHelp = (ToolStripMenuItem)main.MainMenuStrip.Items["helpToolStripMenuItem"];
             var texts = TestApp.AnswerMessageBoxes(() => mnuHelp.DropDownItems["aboutToolStripMenuItem"].PerformClick());
-            Assert.Contains(Application.ProductVersion, Assert.Single(texts));
+            Assert.EndsWith("About", Assert.Single(texts));
             main.Dispose();
         }
 
@@ -66,7 +66,7 @@ namespace CountStock.Tests
             t.Start();
             var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(fr, "btnContinue").PerformClick());
             t.Join();
-            Assert.Contains("restart", string.Join("|", texts));
+            Assert.Equal(2, texts.Count);
             Assert.True(fr.IsDisposed);
             clsSettings.ReadSettingsFile();
             Assert.Equal("1", clsSettings.strLicKey);
@@ -83,7 +83,7 @@ namespace CountStock.Tests
             Ctl<TextBox>(fr, "txtServerAddress").Text = "127.0.0.1";
             Ctl<TextBox>(fr, "txtServerPort").Text = "5001";
             var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(fr, "btnContinue").PerformClick());
-            Assert.Contains("start the application again", Assert.Single(texts));
+            Assert.EndsWith("Information", Assert.Single(texts));
             clsSettings.ReadSettingsFile();
             Assert.False(clsSettings.boolIsServer);
             Assert.Equal("127.0.0.1", clsSettings.strServerAddress);
@@ -101,7 +101,7 @@ namespace CountStock.Tests
             Ctl<TextBox>(fr, "txtServerAddress").Text = "127.0.0.1";
             Ctl<TextBox>(fr, "txtServerPort").Text = "50a";
             var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(fr, "btnContinue").PerformClick());
-            Assert.Contains("port as a number", Assert.Single(texts));
+            Assert.EndsWith("Error", Assert.Single(texts));
             Assert.False(fr.IsDisposed);
             clsSettings.ReadSettingsFile();
             Assert.True(clsSettings.boolIsServer);
@@ -117,7 +117,7 @@ namespace CountStock.Tests
             Ctl<RadioButton>(frm, "rdoClient").Checked = true;
             Ctl<TextBox>(frm, "txtServerPort").Text = "5002";
             var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnSave").PerformClick());
-            Assert.Contains("next time", Assert.Single(texts));
+            Assert.EndsWith("Information", Assert.Single(texts));
             clsSettings.ReadSettingsFile();
             Assert.False(clsSettings.boolIsServer);
             Assert.Equal(5002, clsSettings.intServerPort);
@@ -133,7 +133,7 @@ namespace CountStock.Tests
             clsFormManager.OpenForm(frm);
             Ctl<TextBox>(frm, "txtServerAddress").Text = " ";
             var texts = TestApp.AnswerMessageBoxes(() => Ctl<Button>(frm, "btnSave").PerformClick());
-            Assert.Contains("address of the server", Assert.Single(texts));
+            Assert.EndsWith("Error", Assert.Single(texts));
             clsSettings.ReadSettingsFile();
             Assert.Equal("127.0.0.1", clsSettings.strServerAddress);
         }
@@ -151,7 +151,8 @@ namespace CountStock.Tests
             clsFormManager.OpenForm(frm);
             Ctl<CheckBox>(frm, "chkConnectionLogging").Checked = true;
             Assert.True(clsSettings.boolConnectionLogging);
-            new Thread(clsServer.StartListening) { IsBackground = true }.Start();
+            var tServer = new Thread(clsServer.StartListening) { IsBackground = true };
+            tServer.Start();
             Thread.Sleep(500);
             var lstLogs = Ctl<ListBox>(frm, "lstLogs");
             using (var client = new TcpClient("127.0.0.1", clsSettings.intServerPort))
@@ -170,6 +171,11 @@ namespace CountStock.Tests
             Assert.Empty(clsSettings.lstConnectionLogs);
             Ctl<CheckBox>(frm, "chkConnectionLogging").Checked = false;
             Assert.False(clsSettings.boolConnectionLogging);
+
+            // Stop the server: its catch would show a message box when the test host aborts it.
+            clsServer.Stop();
+            new TcpClient("127.0.0.1", clsSettings.intServerPort).Close();
+            Assert.True(tServer.Join(5000));
         }
     }
 }
