@@ -47,7 +47,7 @@ namespace CountStock
             this.pnlConnectionLogs.Controls.Add(this.chkConnectionLogging);
             this.pnlConnectionLogs.Location = new System.Drawing.Point(12, 12);
             this.pnlConnectionLogs.Name = "pnlConnectionLogs";
-            this.pnlConnectionLogs.Size = new System.Drawing.Size(560, 340);
+            this.pnlConnectionLogs.Size = new System.Drawing.Size(560, 266);
             this.pnlConnectionLogs.TabIndex = 0;
             // 
             // chkConnectionLogging
@@ -67,12 +67,12 @@ namespace CountStock
             this.lstLogs.HorizontalScrollbar = true;
             this.lstLogs.Location = new System.Drawing.Point(10, 35);
             this.lstLogs.Name = "lstLogs";
-            this.lstLogs.Size = new System.Drawing.Size(535, 251);
+            this.lstLogs.Size = new System.Drawing.Size(535, 173);
             this.lstLogs.TabIndex = 1;
             // 
             // btnClear
             // 
-            this.btnClear.Location = new System.Drawing.Point(385, 300);
+            this.btnClear.Location = new System.Drawing.Point(385, 225);
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(75, 23);
             this.btnClear.TabIndex = 2;
@@ -82,7 +82,7 @@ namespace CountStock
             // 
             // btnExit
             // 
-            this.btnExit.Location = new System.Drawing.Point(470, 300);
+            this.btnExit.Location = new System.Drawing.Point(470, 225);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(75, 23);
             this.btnExit.TabIndex = 3;
@@ -100,7 +100,7 @@ namespace CountStock
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(584, 364);
+            this.ClientSize = new System.Drawing.Size(584, 290);
             this.Controls.Add(this.pnlConnectionLogs);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
