@@ -30,12 +30,12 @@ namespace CountStock.Tests
             foreach (string d in new[] { "Stocktakes", "Finalize", "Templates" })
                 if (Directory.Exists(BaseDir + d)) Directory.Delete(BaseDir + d, true);
 
+            var imgLoaded = Properties.Resources.CountStock; // as Main.Designer does before ReadSettingsFile
             Assert.True(clsData.OpenDatabase());
             clsSettings.WriteSettingsFile("BG-Red", boolIsServer, "127.0.0.1", 5000, strLicKey);
             Assert.True(clsSettings.ReadSettingsFile());
             clsSettings.frmParent = new Form { IsMdiContainer = true };
             clsSettings.frmParent.Show();
-            var imgLoaded = Properties.Resources.CountStock; // as Main.Designer does before ReadSettingsFile
             var desktop = new Desktop { MdiParent = clsSettings.frmParent };
             desktop.Show();
             clsSettings.frmDesktop = desktop;
@@ -59,7 +59,8 @@ namespace CountStock.Tests
                         if (frm.GetType().Name != "MessageBoxForm") continue;
                         frm.BeginInvoke((Action)(() =>
                         {
-                            lstTexts.Add(string.Join(" ", frm.Controls.Cast<Control>().Select(c => c.Text)) + " " + frm.Text);
+                            // Mono's message box draws its text itself; it keeps it in msgbox_text.
+                            lstTexts.Add(frm.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm) + " " + frm.Text);
                             frm.DialogResult = answer;
                         }));
                     }
