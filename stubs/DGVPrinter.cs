@@ -83,10 +83,10 @@ namespace DGVPrinterHelper
             float fltY = rcMargins.Top;
 
             // Title (and page number when it goes in the header) on top of every page.
-            g.DrawString(Title, fntTitle, Brushes.Black, new RectangleF(rcMargins.Left, fltY, rcMargins.Width, fntTitle.GetHeight(g) * 2), sfCentre);
+            g.DrawString(Title, fntTitle, Brushes.Black, new RectangleF(rcMargins.Left, fltY, rcMargins.Width, fntTitle.GetHeight(100) * 2), sfCentre);
             if (PageNumbers && PageNumberInHeader)
                 g.DrawString("Page " + intPage, fntCell, Brushes.Black, rcMargins.Right, fltY, new StringFormat { Alignment = StringAlignment.Far });
-            fltY += fntTitle.GetHeight(g) * 2;
+            fltY += fntTitle.GetHeight(100) * 2;
 
             // Column widths: the given ones (else the grid's), scaled to the page width when proportional.
             float[] fltWidths = new float[lstColumns.Count];
@@ -99,8 +99,8 @@ namespace DGVPrinterHelper
             if (PorportionalColumns && fltTotal > 0)
                 for (int i = 0; i < fltWidths.Length; i++) fltWidths[i] = fltWidths[i] * rcMargins.Width / fltTotal;
 
-            float fltRowHeight = fntBold.GetHeight(g) + 6;
-            float fltFooterTop = rcMargins.Bottom - fntCell.GetHeight(g);
+            float fltRowHeight = fntBold.GetHeight(100) + 6;
+            float fltFooterTop = rcMargins.Bottom - fntCell.GetHeight(100);
 
             // Column headers on every page, then as many rows as fit above the footer.
             DrawRow(g, rcMargins.Left, fltY, fltRowHeight, fltWidths, fntBold, Brushes.LightGray, lstColumns.ConvertAll(c => c.HeaderText), null);
@@ -117,7 +117,7 @@ namespace DGVPrinterHelper
 
             // Footer and page number at the bottom.
             if (Footer != null)
-                g.DrawString(Footer, fntCell, Brushes.Black, new RectangleF(rcMargins.Left, fltFooterTop, rcMargins.Width, fntCell.GetHeight(g)), sfCentre);
+                g.DrawString(Footer, fntCell, Brushes.Black, new RectangleF(rcMargins.Left, fltFooterTop, rcMargins.Width, fntCell.GetHeight(100)), sfCentre);
             if (PageNumbers && !PageNumberInHeader)
                 g.DrawString("Page " + intPage, fntCell, Brushes.Black, rcMargins.Right, fltFooterTop, new StringFormat { Alignment = StringAlignment.Far });
 
