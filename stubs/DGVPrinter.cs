@@ -49,7 +49,6 @@ namespace DGVPrinterHelper
             }
             PrintDocument doc = new PrintDocument();
             doc.DefaultPageSettings = PageSettings;
-            doc.DocumentName = Title;
             doc.BeginPrint += (s, e) => { intRow = 0; intPage = 0; };
             doc.PrintPage += PrintPage;
             using (PrintPreviewDialog ppd = new PrintPreviewDialog())
@@ -103,14 +102,13 @@ namespace DGVPrinterHelper
             float fltFooterTop = rcMargins.Bottom - fntCell.GetHeight(100);
 
             // Column headers on every page, then as many rows as fit above the footer.
-            DrawRow(g, rcMargins.Left, fltY, fltRowHeight, fltWidths, fntBold, Brushes.LightGray, lstColumns.ConvertAll(c => c.HeaderText), null);
+            DrawRow(g, rcMargins.Left, fltY, fltRowHeight, fltWidths, fntBold, Brushes.LightGray, lstColumns.ConvertAll(c => c.HeaderText));
             fltY += fltRowHeight;
             while (intRow < lstRows.Count && fltY + fltRowHeight <= fltFooterTop - FooterSpacing)
             {
                 DataGridViewRow row = lstRows[intRow];
                 DrawRow(g, rcMargins.Left, fltY, fltRowHeight, fltWidths, fntCell, null,
-                    lstColumns.ConvertAll(c => System.Convert.ToString(row.Cells[c.Index].FormattedValue)),
-                    lstColumns.ConvertAll(c => row.Cells[c.Index].InheritedStyle.Alignment));
+                    lstColumns.ConvertAll(c => System.Convert.ToString(row.Cells[c.Index].FormattedValue)));
                 fltY += fltRowHeight;
                 intRow++;
             }
@@ -126,7 +124,7 @@ namespace DGVPrinterHelper
             fntTitle.Dispose();
         }
 
-        private void DrawRow(Graphics g, float fltX, float fltY, float fltHeight, float[] fltWidths, Font fnt, Brush brBack, List<string> lstTexts, List<DataGridViewContentAlignment> lstAlign)
+        private void DrawRow(Graphics g, float fltX, float fltY, float fltHeight, float[] fltWidths, Font fnt, Brush brBack, List<string> lstTexts)
         {
             for (int i = 0; i < fltWidths.Length; i++)
             {
@@ -134,8 +132,6 @@ namespace DGVPrinterHelper
                 if (brBack != null) g.FillRectangle(brBack, rc);
                 g.DrawRectangle(Pens.Black, rc.X, rc.Y, rc.Width, rc.Height);
                 StringFormat sf = new StringFormat(StringFormatFlags.NoWrap) { LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter };
-                if (lstAlign != null && lstAlign[i].ToString().EndsWith("Right")) sf.Alignment = StringAlignment.Far;
-                else if (lstAlign != null && lstAlign[i].ToString().EndsWith("Center")) sf.Alignment = StringAlignment.Center;
                 g.DrawString(lstTexts[i], fnt, Brushes.Black, rc, sf);
                 fltX += fltWidths[i];
             }
