@@ -23,9 +23,6 @@ namespace CountStock.Tests
         [Fact]
         public void PrintLaysArchivedCountRowsOutOnPages()
         {
-            // ReadSettingsFile finds the images only once the resource set is loaded (Main.Designer
-            // loads it first); TestApp.Start loads it after, so it is loaded here.
-            var imgLoaded = Properties.Resources.CountStock;
             TestApp.Start();
             clsData.AddLocation("Shop");
             Directory.CreateDirectory(TestApp.BaseDir + "Stocktakes/Shop/Archive");
