@@ -10,13 +10,6 @@ namespace CountStock.Tests
 {
     public class StartupTests
     {
-        public StartupTests()
-        {
-            // ReadSettingsFile (in TestApp.Start) finds the images only in a resource set that is
-            // already loaded, as Main.Designer loads it in the program.
-            var imgLoaded = Properties.Resources.CountStock;
-        }
-
         /// <summary>Finds a control of a form by its designer name.</summary>
         static T Ctl<T>(Control frm, string strName) where T : Control
         {
