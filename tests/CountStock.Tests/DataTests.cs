@@ -97,22 +97,12 @@ namespace CountStock.Tests
             return strPath;
         }
 
-        /// <summary>
-        /// TestApp.Start, with the resources loaded first as Main.Designer does: TestApp.Start
-        /// touches them only after ReadSettingsFile, whose GetResourceSet then gives null.
-        /// </summary>
-        static void Start()
-        {
-            var imgLoaded = Properties.Resources.CountStock;
-            TestApp.Start();
-        }
-
         static DataTable Stock() => clsData.SearchStock("", "", "");
 
         [Fact]
         public void ImportCsvWithRulesAndTemplateOfferedForNextFile()
         {
-            Start();
+            TestApp.Start();
             File.Delete(TestApp.BaseDir + "Shop CSV.ctf");
             File.Delete(Path.Combine(TestApp.BaseDir, "Shop CSV.ctf"));
             string strFile = MakeCsv("stock1.csv",
@@ -186,7 +176,7 @@ namespace CountStock.Tests
         [Fact]
         public void AutoImportFolderOpensImportAndArchivesFile()
         {
-            Start();
+            TestApp.Start();
             // a folder of the test's own, as other runs on this machine share the desktop folder
             clsSettings.DesktopFolderPath = Path.Combine(TestApp.BaseDir, "AutoImport");
             if (Directory.Exists(clsSettings.DesktopFolderPath)) Directory.Delete(clsSettings.DesktopFolderPath, true);
@@ -224,7 +214,7 @@ namespace CountStock.Tests
         [Fact]
         public void DataCorrectionChangesStockList()
         {
-            Start();
+            TestApp.Start();
             clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola", "", "", "BAR", "5", "12");
             clsData.AddOrUpdateStockRecord("", "K200", "2", "Burger", "", "", "KITCHEN", "20", "45");
             var frm = new DataCorrection();
@@ -258,7 +248,7 @@ namespace CountStock.Tests
         [Fact]
         public void ViewStockDatabaseListsAllThenSearches()
         {
-            Start();
+            TestApp.Start();
             var frm = OpenViewStock();
             var dgStock = F<DataGridView>(frm, "dgStock");
             Assert.Equal(3, dgStock.RowCount);
@@ -273,7 +263,7 @@ namespace CountStock.Tests
         [Fact]
         public void ViewStockDatabaseComparesNumbers()
         {
-            Start();
+            TestApp.Start();
             var frm = OpenViewStock();
             F<ComboBox>(frm, "cmbColumn").SelectedItem = "SellPrice";
             F<ComboBox>(frm, "cmbOperator").SelectedItem = ">=";
@@ -286,7 +276,7 @@ namespace CountStock.Tests
         [Fact]
         public void DeleteStockEmptiesStockListAfterYes()
         {
-            Start();
+            TestApp.Start();
             clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola", "", "", "", "5", "12");
             clsData.AddOrUpdateStockRecord("", "K200", "2", "Burger", "", "", "", "20", "45");
             var frm = new DeleteStock();
@@ -302,7 +292,7 @@ namespace CountStock.Tests
         [Fact]
         public void DeleteStockKeepsStockListAfterNo()
         {
-            Start();
+            TestApp.Start();
             clsData.AddOrUpdateStockRecord("", "A100", "1", "Cola", "", "", "", "5", "12");
             var frm = new DeleteStock();
             clsFormManager.OpenForm(frm);
