@@ -11,10 +11,6 @@ namespace CountStock.Tests
 {
     public class StocktakeTests
     {
-        // TestApp.Start loads the resources only after ReadSettingsFile, which needs them loaded
-        // (as Main.Designer does first); alone, a test would hang on its error box.
-        static StocktakeTests() { var img = Properties.Resources.CountStock; }
-
         // Helpers (test-only): read a form's designer field, raise a control's protected event
         // method, and act on a modal form once its ShowDialog loop has shown it.
         static T Fld<T>(object o, string strName) =>
@@ -79,7 +75,7 @@ namespace CountStock.Tests
             txt.Text = "Store Room";
             Fld<Button>(frm, "btnAdd").PerformClick();
             Assert.Equal(new[] { "Store Room" }, clsData.GetLocations());
-            Assert.Equal(1, lst.Items.Count);
+            Assert.Single(lst.Items);
 
             txt.Text = "";
             var texts = TestApp.AnswerMessageBoxes(() => Fld<Button>(frm, "btnAdd").PerformClick());
@@ -91,7 +87,7 @@ namespace CountStock.Tests
             Assert.Single(clsData.GetLocations());
             TestApp.AnswerMessageBoxes(() => Fld<Button>(frm, "btnDelete").PerformClick(), DialogResult.Yes);
             Assert.Empty(clsData.GetLocations());
-            Assert.Equal(0, lst.Items.Count);
+            Assert.Empty(lst.Items);
         }
 
         [Fact]
