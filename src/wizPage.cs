@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace CountStock
+{
+    /// <summary>
+    /// Layout shared by the wizard pages: the page title in the caption, an introduction and the
+    /// numbered steps on a panel with the current step in bold, an optional line of guidance, and
+    /// the page's own buttons (anchored to the bottom in each page's designer) below the panel.
+    /// The callers find a page by its Name, which is its class name.
+    /// </summary>
+    public partial class wizPage : Form
+    {
+        private readonly List<Label> lstSteps = new List<Label>();
+        private int intButtonsHeight = -1;
+
+        public wizPage()
+        {
+            InitializeComponent();
+            Name = GetType().Name;
+            pnlPage.BackColor = clsSettings.cPanelColour;
+            Location = new Point(clsSettings.frmDesktop.intWizX, clsSettings.frmDesktop.intWizY);
+        }
+
+        /// <summary>
+        /// Marks step intStep (1 is the first) in bold and the others plain.
+        /// </summary>
+        public virtual void SetStep(int intStep)
+        {
+            for (int i = 0; i < lstSteps.Count; i++)
+                lstSteps[i].Font = new Font(lblIntro.Font, i + 1 == intStep ? FontStyle.Bold : FontStyle.Regular);
+            LayoutPage();
+        }
+
+        /// <summary>
+        /// Sets the caption, the introduction and the steps, none of them marked.
+        /// </summary>
+        protected void SetPage(string strTitle, string strIntro, params string[] strSteps)
+        {
+            // The designer's client height of a page is the room its buttons need.
+            if (intButtonsHeight < 0) intButtonsHeight = ClientSize.Height;
+            Text = strTitle;
+            lblIntro.Text = strIntro;
+            foreach (Label lblStep in lstSteps) lblStep.Dispose();
+            lstSteps.Clear();
+            foreach (string strStep in strSteps)
+            {
+                Label lblStep = new Label();
+                lblStep.AutoSize = true;
+                lblStep.MaximumSize = lblIntro.MaximumSize;
+                lblStep.Left = lblIntro.Left;
+                lblStep.Text = (lstSteps.Count + 1) + ". " + strStep;
+                pnlPage.Controls.Add(lblStep);
+                lstSteps.Add(lblStep);
+            }
+            LayoutPage();
+        }
+
+        /// <summary>
+        /// Shows a line of guidance under the steps; an empty text hides it.
+        /// </summary>
+        protected void SetHint(string strHint)
+        {
+            lblHint.Text = strHint;
+            lblHint.Visible = strHint != "";
+            LayoutPage();
+        }
+
+        private void LayoutPage()
+        {
+            int intY = lblIntro.Bottom + 8;
+            foreach (Label lblStep in lstSteps)
+            {
+                lblStep.Top = intY;
+                intY = lblStep.Bottom + 4;
+            }
+            lblHint.Top = intY + 4;
+            if (lblHint.Visible) intY = lblHint.Bottom + 4;
+            pnlPage.Height = intY + 4;
+            ClientSize = new Size(ClientSize.Width, pnlPage.Bottom + intButtonsHeight);
+        }
+
+        private void wizPage_LocationChanged(object sender, EventArgs e)
+        {
+            // clsFormManager.OpenForm puts every form at 10,10 once shown. A page goes beside the
+            // Desktop's stats panel instead, before the caller docks its own form beside the page.
+            if (Location == new Point(10, 10))
+                Location = new Point(clsSettings.frmDesktop.intWizX, clsSettings.frmDesktop.intWizY);
+        }
+    }
+}
