@@ -46,21 +46,19 @@ namespace CountStock
             // 
             // lblIntro
             // 
-            this.lblIntro.AutoSize = true;
+            this.lblIntro.BackColor = System.Drawing.Color.Transparent;
             this.lblIntro.Location = new System.Drawing.Point(6, 6);
-            this.lblIntro.MaximumSize = new System.Drawing.Size(212, 0);
             this.lblIntro.Name = "lblIntro";
-            this.lblIntro.Size = new System.Drawing.Size(0, 13);
+            this.lblIntro.Size = new System.Drawing.Size(212, 13);
             this.lblIntro.TabIndex = 0;
             // 
             // lblHint
             // 
-            this.lblHint.AutoSize = true;
+            this.lblHint.BackColor = System.Drawing.Color.Transparent;
             this.lblHint.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblHint.Location = new System.Drawing.Point(6, 60);
-            this.lblHint.MaximumSize = new System.Drawing.Size(212, 0);
             this.lblHint.Name = "lblHint";
-            this.lblHint.Size = new System.Drawing.Size(0, 13);
+            this.lblHint.Size = new System.Drawing.Size(212, 13);
             this.lblHint.TabIndex = 1;
             this.lblHint.Visible = false;
             // 

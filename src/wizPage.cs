@@ -48,9 +48,8 @@ namespace CountStock
             foreach (string strStep in strSteps)
             {
                 Label lblStep = new Label();
-                lblStep.AutoSize = true;
-                lblStep.MaximumSize = lblIntro.MaximumSize;
-                lblStep.Left = lblIntro.Left;
+                lblStep.BackColor = Color.Transparent;
+                lblStep.Bounds = lblIntro.Bounds;
                 lblStep.Text = (lstSteps.Count + 1) + ". " + strStep;
                 pnlPage.Controls.Add(lblStep);
                 lstSteps.Add(lblStep);
@@ -68,18 +67,23 @@ namespace CountStock
             LayoutPage();
         }
 
+        /// <summary>
+        /// Stacks the labels, each as high as its text wrapped to the panel's width.
+        /// </summary>
         private void LayoutPage()
         {
-            int intY = lblIntro.Bottom + 8;
-            foreach (Label lblStep in lstSteps)
-            {
-                lblStep.Top = intY;
-                intY = lblStep.Bottom + 4;
-            }
-            lblHint.Top = intY + 4;
-            if (lblHint.Visible) intY = lblHint.Bottom + 4;
+            int intY = FitLabel(lblIntro, lblIntro.Top) + 8;
+            foreach (Label lblStep in lstSteps) intY = FitLabel(lblStep, intY) + 4;
+            if (lblHint.Visible) intY = FitLabel(lblHint, intY + 4) + 4;
             pnlPage.Height = intY + 4;
             ClientSize = new Size(ClientSize.Width, pnlPage.Bottom + intButtonsHeight);
+        }
+
+        private static int FitLabel(Label lblText, int intTop)
+        {
+            lblText.Top = intTop;
+            lblText.Height = TextRenderer.MeasureText(lblText.Text, lblText.Font, new Size(lblText.Width, 0), TextFormatFlags.WordBreak).Height;
+            return lblText.Bottom;
         }
 
         private void wizPage_LocationChanged(object sender, EventArgs e)
