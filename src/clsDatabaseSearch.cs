@@ -93,7 +93,8 @@ namespace CountStock
                 {
                     DirectoryInfo di = new DirectoryInfo(directory);
 
-                    if ((di.Attributes.HasFlag(FileAttributes.Hidden) == false) && (di.Attributes.HasFlag(FileAttributes.System) == false))
+                    // Linked folders are left out too: they lead back up the tree (/proc/self/root) and the search never ends.
+                    if ((di.Attributes.HasFlag(FileAttributes.Hidden) == false) && (di.Attributes.HasFlag(FileAttributes.System) == false) && (di.Attributes.HasFlag(FileAttributes.ReparsePoint) == false))
                     {
                         // search current directory
                         strFullPath = SearchFile(strFilename, directory, frmPleaseWait);
