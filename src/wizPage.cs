@@ -74,7 +74,7 @@ namespace CountStock
         {
             int intY = FitLabel(lblIntro, lblIntro.Top) + 8;
             foreach (Label lblStep in lstSteps) intY = FitLabel(lblStep, intY) + 4;
-            if (lblHint.Visible) intY = FitLabel(lblHint, intY + 4) + 4;
+            if (lblHint.Text != "") intY = FitLabel(lblHint, intY + 4) + 4;
             pnlPage.Height = intY + 4;
             ClientSize = new Size(ClientSize.Width, pnlPage.Bottom + intButtonsHeight);
         }
