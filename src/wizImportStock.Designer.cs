@@ -17,7 +17,6 @@ namespace CountStock
             // 
             // btnCSV
             // 
-            this.btnCSV.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnCSV.Location = new System.Drawing.Point(5, 5);
             this.btnCSV.Name = "btnCSV";
             this.btnCSV.Size = new System.Drawing.Size(230, 23);
@@ -28,7 +27,6 @@ namespace CountStock
             // 
             // btnEasyPOS
             // 
-            this.btnEasyPOS.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnEasyPOS.Location = new System.Drawing.Point(5, 33);
             this.btnEasyPOS.Name = "btnEasyPOS";
             this.btnEasyPOS.Size = new System.Drawing.Size(230, 23);
@@ -39,7 +37,6 @@ namespace CountStock
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.Location = new System.Drawing.Point(160, 61);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
@@ -50,7 +47,6 @@ namespace CountStock
             // 
             // wizImportStock
             // 
-            this.ClientSize = new System.Drawing.Size(240, 89);
             this.Controls.Add(this.btnCSV);
             this.Controls.Add(this.btnEasyPOS);
             this.Controls.Add(this.btnClose);

@@ -12,7 +12,7 @@ namespace CountStock
     {
         private static readonly Dictionary<int, string> dicHints = new Dictionary<int, string>
         {
-            { 1, "Select the file in the dialog. Browse opens it again." },
+            { 1, "Select the file in the file dialog (Browse opens it)." },
             { 2, "A saved template fits this file: pick it, or Cancel to set up the import by hand." },
             { 3, "The file is loaded: check its rows in the table." },
             { 30, "Filters: build a rule from a column, an operator, a value and a type, then click Add Rule." },

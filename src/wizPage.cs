@@ -8,13 +8,14 @@ namespace CountStock
     /// <summary>
     /// Layout shared by the wizard pages: the page title in the caption, an introduction and the
     /// numbered steps on a panel with the current step in bold, an optional line of guidance, and
-    /// the page's own buttons (anchored to the bottom in each page's designer) below the panel.
-    /// The callers find a page by its Name, which is its class name.
+    /// below the panel the page's own buttons, which each page's designer places as if the panel
+    /// ended at 0. The callers find a page by its Name, which is its class name.
     /// </summary>
     public partial class wizPage : Form
     {
         private readonly List<Label> lstSteps = new List<Label>();
         private int intButtonsHeight = -1;
+        private int intButtonsTop = 0;
 
         public wizPage()
         {
@@ -39,8 +40,13 @@ namespace CountStock
         /// </summary>
         protected void SetPage(string strTitle, string strIntro, params string[] strSteps)
         {
-            // The designer's client height of a page is the room its buttons need.
-            if (intButtonsHeight < 0) intButtonsHeight = ClientSize.Height;
+            if (intButtonsHeight < 0)
+            {
+                // The room the page's buttons need, read before they are moved.
+                intButtonsHeight = 5;
+                foreach (Control ctlButton in Controls)
+                    if (ctlButton != pnlPage) intButtonsHeight = Math.Max(intButtonsHeight, ctlButton.Bottom + 5);
+            }
             Text = strTitle;
             lblIntro.Text = strIntro;
             foreach (Label lblStep in lstSteps) lblStep.Dispose();
@@ -76,7 +82,10 @@ namespace CountStock
             foreach (Label lblStep in lstSteps) intY = FitLabel(lblStep, intY) + 4;
             if (lblHint.Text != "") intY = FitLabel(lblHint, intY + 4) + 4;
             pnlPage.Height = intY + 4;
-            ClientSize = new Size(ClientSize.Width, pnlPage.Bottom + intButtonsHeight);
+            foreach (Control ctlButton in Controls)
+                if (ctlButton != pnlPage) ctlButton.Top += pnlPage.Bottom - intButtonsTop;
+            intButtonsTop = pnlPage.Bottom;
+            ClientSize = new Size(pnlPage.Right + 5, pnlPage.Bottom + intButtonsHeight);
         }
 
         private static int FitLabel(Label lblText, int intTop)

@@ -17,7 +17,6 @@ namespace CountStock
             // 
             // btnStockCount
             // 
-            this.btnStockCount.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnStockCount.Location = new System.Drawing.Point(5, 5);
             this.btnStockCount.Name = "btnStockCount";
             this.btnStockCount.Size = new System.Drawing.Size(230, 23);
@@ -28,7 +27,6 @@ namespace CountStock
             // 
             // btnStocktake
             // 
-            this.btnStocktake.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.btnStocktake.Location = new System.Drawing.Point(5, 33);
             this.btnStocktake.Name = "btnStocktake";
             this.btnStocktake.Size = new System.Drawing.Size(230, 23);
@@ -39,7 +37,6 @@ namespace CountStock
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.Location = new System.Drawing.Point(160, 61);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
@@ -50,7 +47,6 @@ namespace CountStock
             // 
             // wizStocktake
             // 
-            this.ClientSize = new System.Drawing.Size(240, 89);
             this.Controls.Add(this.btnStockCount);
             this.Controls.Add(this.btnStocktake);
             this.Controls.Add(this.btnClose);

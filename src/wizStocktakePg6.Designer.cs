@@ -15,7 +15,6 @@ namespace CountStock
             // 
             // btnClose
             // 
-            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnClose.Location = new System.Drawing.Point(160, 5);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
@@ -26,7 +25,6 @@ namespace CountStock
             // 
             // wizStocktakePg6
             // 
-            this.ClientSize = new System.Drawing.Size(240, 33);
             this.Controls.Add(this.btnClose);
             this.Name = "wizStocktakePg6";
             this.ResumeLayout(false);
