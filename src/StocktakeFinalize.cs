@@ -300,14 +300,16 @@ namespace CountStock
                     StocktakeExport frmExport = new StocktakeExport(strOriginalLocation, strLocation, strDescription);
                     clsFormManager.OpenForm(frmExport);
 
-                    if (this.frmwizCurrent != null)
+                    // After an import the wizard is at page 6, which page 7 replaces too.
+                    if (this.frmwizCurrent != null || this.frmwizNext != null)
                     {
                         wizStocktakePg7 frmWiz7 = new wizStocktakePg7();
                         clsFormManager.OpenForm(frmWiz7);
 
                         // Puts wizard page 7 just under the export form with a 5 pixel gap.
                         frmWiz7.Location = new Point(frmExport.Location.X, frmExport.Location.Y + frmExport.Size.Height + 5);
-                        this.frmwizCurrent.Close();
+                        if (this.frmwizCurrent != null) this.frmwizCurrent.Close();
+                        this.frmwizNext.Close();
                         this.frmwizCurrent = null;
                         frmWiz7.SetStep(1);
                     }
