@@ -91,7 +91,7 @@ namespace CountStock
         private static int FitLabel(Label lblText, int intTop)
         {
             lblText.Top = intTop;
-            lblText.Height = TextRenderer.MeasureText(lblText.Text, lblText.Font, new Size(lblText.Width, 0), TextFormatFlags.WordBreak).Height;
+            lblText.Height = TextRenderer.MeasureText(lblText.Text, lblText.Font, new Size(lblText.Width, 0), TextFormatFlags.WordBreak | TextFormatFlags.NoPadding).Height;
             return lblText.Bottom;
         }
 
