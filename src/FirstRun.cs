@@ -33,18 +33,7 @@ namespace CountStock
             }
 
             int intPort;
-            if (txtServerAddress.Text.Trim() == "")
-            {
-                MessageBox.Show("Please enter the address of the server", "Error");
-                txtServerAddress.Focus();
-                return;
-            }
-            if (!int.TryParse(txtServerPort.Text, out intPort))
-            {
-                MessageBox.Show("Please enter the server port as a number", "Error");
-                txtServerPort.Focus();
-                return;
-            }
+            if (!Settings.CheckServer(txtServerAddress, txtServerPort, out intPort)) return;
 
             if (clsSettings.WriteSettingsFile(clsSettings.strBackground, false, txtServerAddress.Text.Trim(), intPort))
             {

@@ -35,24 +35,35 @@ namespace CountStock
         private void btnSave_Click(object sender, EventArgs e)
         {
             int intPort;
-            if (txtServerAddress.Text.Trim() == "")
-            {
-                MessageBox.Show("Please enter the address of the server", "Error");
-                txtServerAddress.Focus();
-                return;
-            }
-            if (!int.TryParse(txtServerPort.Text, out intPort))
-            {
-                MessageBox.Show("Please enter the server port as a number", "Error");
-                txtServerPort.Focus();
-                return;
-            }
+            if (!CheckServer(txtServerAddress, txtServerPort, out intPort)) return;
 
             if (clsSettings.WriteSettingsFile(cmbBackground.Text, rdoServer.Checked, txtServerAddress.Text.Trim(), intPort))
             {
                 MessageBox.Show("Settings saved. The changes will apply the next time the application is started", "Information");
                 Close();
             }
+        }
+
+        /// <summary>
+        /// Refuses an empty server address or a port that is not a number, with a message. FirstRun
+        /// makes the same checks.
+        /// </summary>
+        public static bool CheckServer(TextBox txtServerAddress, TextBox txtServerPort, out int intPort)
+        {
+            if (txtServerAddress.Text.Trim() == "")
+            {
+                MessageBox.Show("Please enter the address of the server", "Error");
+                txtServerAddress.Focus();
+                intPort = 0;
+                return false;
+            }
+            if (!int.TryParse(txtServerPort.Text, out intPort))
+            {
+                MessageBox.Show("Please enter the server port as a number", "Error");
+                txtServerPort.Focus();
+                return false;
+            }
+            return true;
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -21,19 +21,6 @@ namespace CountStock.Tests
 
         static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().Last(f => !f.IsDisposed);
 
-        static void WhenShown(Func<Form> find, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = find();
-                if (f == null || !f.Visible) return;
-                timer.Stop();
-                act(f);
-            };
-            timer.Start();
-        }
-
         static DataTable Rows(string strConnectionString, string strSql)
         {
             using (var conn = new SQLiteConnection(strConnectionString))
@@ -122,7 +109,7 @@ namespace CountStock.Tests
             txtQty.Text = "4";
             Fld<Button>(cap, "btnAdd").PerformClick();
 
-            WhenShown(() => Application.OpenForms.OfType<StockSearch>().FirstOrDefault(), f =>
+            TestApp.WhenShown(() => Application.OpenForms.OfType<StockSearch>().FirstOrDefault(), f =>
             {
                 var dg = Fld<DataGridView>(f, "dgStock");
                 dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["StockCode"].Value.ToString() == "C2").Cells[0];
@@ -152,7 +139,7 @@ namespace CountStock.Tests
             var fin = Open<StocktakeFinalize>();
             string strConn = "Data Source=" + TestApp.BaseDir + "Finalize/Shop/" + Today + " Year End.sqlite";
 
-            WhenShown(() => Application.OpenForms.OfType<StocktakeCheckedList>().FirstOrDefault(), f =>
+            TestApp.WhenShown(() => Application.OpenForms.OfType<StocktakeCheckedList>().FirstOrDefault(), f =>
             {
                 var clb = Fld<CheckedListBox>(f, "clbStockTakes");
                 for (int i = 0; i < clb.Items.Count; i++) clb.SetItemChecked(i, true);
@@ -201,7 +188,7 @@ namespace CountStock.Tests
             string strCsv = Path.Combine(Path.GetTempPath(), "stocktake-export.csv");
             File.Delete(strCsv);
             var fd = Fld<SaveFileDialog>(exp, "fdExport");
-            WhenShown(() => typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd) as Form, f =>
+            TestApp.WhenShown(() => typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd) as Form, f =>
             {
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = strCsv;
                 typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fd, new object[] { null, EventArgs.Empty });
@@ -227,7 +214,7 @@ namespace CountStock.Tests
             var fin = new StocktakeFinalize("Shop", Today + " Recount", strConn);
             clsFormManager.OpenForm(fin);
 
-            WhenShown(() => Application.OpenForms.OfType<StocktakeCheckedList>().FirstOrDefault(), f =>
+            TestApp.WhenShown(() => Application.OpenForms.OfType<StocktakeCheckedList>().FirstOrDefault(), f =>
             {
                 Fld<RadioButton>(f, "rbArchived").Checked = true;
                 Fld<CheckedListBox>(f, "clbStockTakes").SetItemChecked(0, true);

@@ -71,5 +71,21 @@ namespace CountStock.Tests
             finally { boolDone = true; t.Join(); }
             return lstTexts;
         }
+
+        /// <summary>
+        /// Acts on a form once it is shown, from a UI timer, so that a modal form can be driven.
+        /// </summary>
+        public static void WhenShown(Func<Form> find, Action<Form> act)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form f = find();
+                if (f == null || !f.Visible) return;
+                timer.Stop();
+                act(f);
+            };
+            timer.Start();
+        }
     }
 }

@@ -27,19 +27,6 @@ namespace CountStock.Tests
             for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
         }
 
-        static void WhenShown(Func<Form> find, Action<Form> act)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form f = find();
-                if (f == null || !f.Visible) return;
-                timer.Stop();
-                act(f);
-            };
-            timer.Start();
-        }
-
         static Point WizPoint => new Point(clsSettings.frmDesktop.intWizX, clsSettings.frmDesktop.intWizY);
 
         static void Shop()
@@ -111,7 +98,7 @@ namespace CountStock.Tests
             Assert.StartsWith("1. Click Import Stock Count", Marked(pg5));
 
             Raise(fin, "OnActivated");
-            WhenShown(() => Open<StocktakeCheckedList>(), f =>
+            TestApp.WhenShown(() => Open<StocktakeCheckedList>(), f =>
             {
                 Ctl<CheckedListBox>(f, "clbStockTakes").SetItemChecked(0, true);
                 Ctl<Button>(f, "btnOK").PerformClick();
