@@ -110,7 +110,7 @@ namespace CountStock
             this.lblStockItemsCount.Font = new System.Drawing.Font( "Microsoft Sans Serif" , 9.75F , System.Drawing.FontStyle.Regular , System.Drawing.GraphicsUnit.Point , ((byte)(0)) );
             this.lblStockItemsCount.Location = new System.Drawing.Point( 122 , 15 );
             this.lblStockItemsCount.Name = "lblStockItemsCount";
-            this.lblStockItemsCount.Size = new System.Drawing.Size( 97 , 14 );
+            this.lblStockItemsCount.Size = new System.Drawing.Size( 97 , 16 );
             this.lblStockItemsCount.TabIndex = 5;
             this.lblStockItemsCount.Text = "0";
             this.lblStockItemsCount.TextAlign = System.Drawing.ContentAlignment.TopRight;
@@ -120,7 +120,7 @@ namespace CountStock
             this.lblLocationCount.Font = new System.Drawing.Font( "Microsoft Sans Serif" , 9.75F , System.Drawing.FontStyle.Regular , System.Drawing.GraphicsUnit.Point , ((byte)(0)) );
             this.lblLocationCount.Location = new System.Drawing.Point( 119 , 2 );
             this.lblLocationCount.Name = "lblLocationCount";
-            this.lblLocationCount.Size = new System.Drawing.Size( 100 , 14 );
+            this.lblLocationCount.Size = new System.Drawing.Size( 100 , 16 );
             this.lblLocationCount.TabIndex = 4;
             this.lblLocationCount.Text = "0";
             this.lblLocationCount.TextAlign = System.Drawing.ContentAlignment.TopRight;
