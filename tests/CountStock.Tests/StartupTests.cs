@@ -17,13 +17,20 @@ namespace CountStock.Tests
         }
 
         [Fact]
-        public void MainWindowOpensDesktop()
+        public void MainWindowOpensDesktopCountingLocationsAndStock()
         {
             TestApp.Start(false, "0");
+            clsData.AddLocation("Shop");
+            clsData.AddLocation("Back Room");
+            clsData.AddOrUpdateStockRecord("1", "C1", "B1", "Tea", "", "", "", "1", "2");
             var main = new Main();
             main.Show();
+            Application.DoEvents();
             Assert.Same(main, clsSettings.frmDesktop.MdiParent);
             Assert.True(clsSettings.frmDesktop.Visible);
+            Assert.True(clsSettings.frmDesktop.Width > 0 && clsSettings.frmDesktop.Height > 0);
+            Assert.Equal("2", Ctl<Label>(clsSettings.frmDesktop, "lblLocationCount").Text);
+            Assert.Equal("1", Ctl<Label>(clsSettings.frmDesktop, "lblStockItemsCount").Text);
             main.Dispose();
         }
 
