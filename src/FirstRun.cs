@@ -28,6 +28,8 @@ namespace CountStock
             {
                 CaptureLicense cl = new CaptureLicense();
                 cl.ShowDialog();
+                // Left to the finalizer at exit, Mono lays out this form's closed controls and fails.
+                cl.Dispose();
                 Close();
                 return;
             }

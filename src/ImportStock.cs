@@ -1104,7 +1104,7 @@ namespace CountStock
             if (ucStockID.GetCount() + ucStockCode.GetCount() + ucStockBarcode.GetCount() == 0)
             {
                 MessageBox.Show("Please setup linkage between imported Database and Count Stock's Database", "Error");
-                tcOptions.SelectedTab = tcOptions.TabPages[1];
+                tcOptions.SelectedTab = tcOptions.TabPages[2];
                 return;
             }
 
@@ -1183,6 +1183,8 @@ namespace CountStock
                 MessageBox.Show(exc.Message);
             }
             frmWait.Close(); 
+            // Under Mono, Close is ignored while this form is shown modally (auto-import) and active.
+            frmWait.Dispose();
             
             MessageBox.Show ("Database imported successfully");
             this.Close();

@@ -67,6 +67,8 @@ namespace CountStock
             {
                 MessageBox.Show("Error while reading data file LRC. Please contact your software vendor");
                 Application.Exit();
+                Close();
+                Dispose();
             }
         }
 
@@ -174,6 +176,9 @@ namespace CountStock
 
             //First run license warning
             ValidateLicense();
+            // Under Mono, Application.Exit and Close dispose the window at once. Main_Load stops
+            // there, and a normal window state keeps Application.Run from reaching the gone handle.
+            if (IsDisposed) { WindowState = FormWindowState.Normal; return; }
 
             clsSettings.frmParent = this;
             // The Desktop form is an MDI child filling this container's client area. It is stored

@@ -9,7 +9,13 @@ namespace CountStock
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new Main());
+            // The constructor closes the window itself when the clock was set back or lrc.lrc
+            // can't be read; such a window is not run.
+            Main frmMain = new Main();
+            if (!frmMain.IsDisposed)
+            {
+                Application.Run(frmMain);
+            }
         }
     }
 }

@@ -143,7 +143,7 @@ namespace CountStock
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(590, 658);
+            this.ClientSize = new System.Drawing.Size(590, 695);
             this.ControlBox = false;
             this.Controls.Add(this.cmbState);
             this.Controls.Add(this.lblState);

@@ -123,7 +123,7 @@ namespace CountStock
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(378, 110);
+            this.ClientSize = new System.Drawing.Size(378, 140);
             this.ControlBox = false;
             this.Controls.Add(this.lblLocation);
             this.Controls.Add(this.cmbLocation);

@@ -35,6 +35,38 @@ namespace CountStock.Tests
         }
 
         [Fact]
+        public void StartRefusesClockSetBackAndOpensNoMainWindow()
+        {
+            TestApp.Start(false, "0");
+            string strLastRun = DateTime.Now.AddDays(1).ToString("yyyyMMdd");
+            System.IO.File.WriteAllText(TestApp.BaseDir + "lrc.lrc", strLastRun);
+            bool boolMainShown = false;
+            // Should the check let the start through, the main window is closed so the test ends.
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Main frm = Application.OpenForms.OfType<Main>().FirstOrDefault();
+                if (frm == null || !frm.Visible) return;
+                boolMainShown = true;
+                frm.Close();
+            };
+            timer.Start();
+            try
+            {
+                var texts = TestApp.AnswerMessageBoxes(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));
+                Application.DoEvents();
+                Assert.StartsWith("System date modification detected", Assert.Single(texts));
+                Assert.False(boolMainShown);
+                Assert.Equal(strLastRun, System.IO.File.ReadAllText(TestApp.BaseDir + "lrc.lrc"));
+            }
+            finally
+            {
+                timer.Dispose();
+                System.IO.File.Delete(TestApp.BaseDir + "lrc.lrc");
+            }
+        }
+
+        [Fact]
         public void AboutShowsNameAndVersion()
         {
             TestApp.Start(false, "0");
