@@ -42,15 +42,11 @@ namespace CountStock.Tests
             System.IO.File.WriteAllText(TestApp.BaseDir + "lrc.lrc", strLastRun);
             bool boolMainShown = false;
             // Should the check let the start through, the main window is closed so the test ends.
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            var timer = TestApp.WhenShown(() => Application.OpenForms.OfType<Main>().FirstOrDefault(), frm =>
             {
-                Main frm = Application.OpenForms.OfType<Main>().FirstOrDefault();
-                if (frm == null || !frm.Visible) return;
                 boolMainShown = true;
                 frm.Close();
-            };
-            timer.Start();
+            });
             try
             {
                 var texts = TestApp.AnswerMessageBoxes(() => typeof(Main).Assembly.EntryPoint.Invoke(null, null));

@@ -74,8 +74,9 @@ namespace CountStock.Tests
 
         /// <summary>
         /// Acts on a form once it is shown, from a UI timer, so that a modal form can be driven.
+        /// Returns the timer, which a caller disposes when the form may never show.
         /// </summary>
-        public static void WhenShown(Func<Form> find, Action<Form> act)
+        public static System.Windows.Forms.Timer WhenShown(Func<Form> find, Action<Form> act)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -86,6 +87,7 @@ namespace CountStock.Tests
                 act(f);
             };
             timer.Start();
+            return timer;
         }
     }
 }
