@@ -138,8 +138,9 @@ namespace CountStock
                 sqlConn.Dispose();
                 Wait.Close();
             }
-            catch (SQLiteException)
+            catch (SQLiteException ex)
             {
+                MessageBox.Show(ex.Message);
                 Wait.Close();
             }
             catch (Exception ex)
@@ -204,8 +205,9 @@ namespace CountStock
                 sqlConn.Dispose();
                 Wait.Close();
             }
-            catch (SQLiteException)
+            catch (SQLiteException ex)
             {
+                MessageBox.Show(ex.Message);
                 Wait.Close();
             }
             catch (Exception ex)
@@ -428,6 +430,11 @@ namespace CountStock
             if (strInputName == "None" || strInputName == "none")
             {
                 MessageBox.Show("Template name cannot be 'None'");
+                return;
+            }
+            if (strInputName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                MessageBox.Show("Invalid characters in template name. Please enter a new name", "Error");
                 return;
             }
 

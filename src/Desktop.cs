@@ -191,6 +191,7 @@ namespace CountStock
                 form.BringToFront();
                 form.ShowInTaskbar = true;
                 form.ShowDialog();
+                form.Dispose();
                 this.tmrCheckAutoImport.Enabled = true;
                 // Processed files go into an archive subfolder. GetFiles lists only the top level,
                 // so archived files are not picked up again.
@@ -329,14 +330,14 @@ namespace CountStock
                     // Only read while boolIsConnected is true, so the cast is expected to give the
                     // server's endpoint.
                     IPEndPoint endpoint = clsClient.TCPclient.Client.RemoteEndPoint as IPEndPoint;
-                    this.picServerStatus.BackgroundImage = clsSettings.imgOnline;
+                    try { this.Invoke((MethodInvoker)(() => this.picServerStatus.BackgroundImage = clsSettings.imgOnline)); } catch (Exception) { }//On the UI thread, as SetLabelText does
                     this.SetLabelText(lblServerStatus, "Online");
                     this.SetLabelText(lblServerAddress, endpoint.Address.ToString());
                     this.SetLabelText(lblServerPort, endpoint.Port.ToString());
                 }
                 else
                 {
-                    this.picServerStatus.BackgroundImage = clsSettings.imgOffline;
+                    try { this.Invoke((MethodInvoker)(() => this.picServerStatus.BackgroundImage = clsSettings.imgOffline)); } catch (Exception) { }//On the UI thread, as SetLabelText does
                     this.SetLabelText(lblServerStatus, "Offline");
                     this.SetLabelText(lblServerAddress, "");
                     this.SetLabelText(lblServerPort, "");

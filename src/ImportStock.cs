@@ -619,9 +619,8 @@ namespace CountStock
                 // Lines starting with # are skipped as comments.
                 parser.CommentTokens = new string[] { "#" };
                 parser.SetDelimiters(new string[] { "," });
-                // The parser treats every comma as a separator; quotes around a field stay in the
-                // field until they are stripped below.
-                parser.HasFieldsEnclosedInQuotes = false;
+                // A field in quotes may hold commas; the parser drops its enclosing quotes.
+                parser.HasFieldsEnclosedInQuotes = true;
                 while (!parser.EndOfData)
                 {
                     string[] fields = parser.ReadFields();
@@ -664,8 +663,8 @@ namespace CountStock
                     {
                         for (int i=0;i < fields.Length;i++)
                         {
-                            // Removes one leading and one trailing quote from a data field: "Cola"
-                            // in quotes becomes Cola. Header names do not go through this step.
+                            // Removes one more leading and trailing quote from a data field that
+                            // still has them after the parser: """Cola""" becomes Cola.
                             if (fields[i].StartsWith("\"") && fields[i].EndsWith ("\""))
                             {
                                 fields[i]=fields[i].Substring(1,fields[i].Length-2);
@@ -1181,6 +1180,9 @@ namespace CountStock
             catch (Exception exc)
             {
                 MessageBox.Show(exc.Message);
+                frmWait.Close();
+                frmWait.Dispose();
+                return;
             }
             frmWait.Close(); 
             // Under Mono, Close is ignored while this form is shown modally (auto-import) and active.
@@ -1294,6 +1296,11 @@ namespace CountStock
             if (strTempName == "None" || strTempName == "none")
             {
                 MessageBox.Show("Template name cannot be 'None'");
+                return;
+            }
+            if (strTempName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                MessageBox.Show("Invalid characters in template name. Please enter a new name", "Error");
                 return;
             }
 
@@ -1708,9 +1715,9 @@ namespace CountStock
                 Point pntStockTable = dgStockTable.Location;
                 Point pntAdvanced = btnAdvanced.Location;
                 int intHeight = dgStockTable.Height;
-                // Showing grows the form by the tab height less 50 pixels. The tabs go 2 pixels
-                // below the button and the import button 5 pixels below the tabs.
-                this.Height = this.Height + tcOptions.Height - 50;
+                // Showing grows the form by the tab height that hiding took off. The tabs go 2
+                // pixels below the button and the import button 5 pixels below the tabs.
+                this.Height = this.Height + tcOptions.Height;
                 dgStockTable.Location = pntStockTable;
                 btnAdvanced.Location = pntAdvanced;
                 dgStockTable.Height = intHeight;

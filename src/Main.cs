@@ -167,6 +167,8 @@ namespace CountStock
             if (!clsData.OpenDatabase())
             {
                 Application.Exit();
+                WindowState = FormWindowState.Normal;
+                return;
             }
             else
             {

@@ -24,6 +24,7 @@ namespace CountStock
             // bound table. The eleven weights below total 88, so column 4 at 30 gets about 34% of
             // the width.
             RefreshDataGrid(); //write the location's existing stocktake to the datagridview
+            if (this.dgStocktake.Columns.Count == 0) return; //the stocktake file could not be read
             foreach (DataGridViewColumn dgv in this.dgStocktake.Columns)
                 dgv.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             //sort out the column widths as per StockSearch form
@@ -61,9 +62,9 @@ namespace CountStock
                 this.dgStocktake.Columns["Qty"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 command.Dispose();
             }
-            catch (SQLiteException)
+            catch (SQLiteException err)
             {
-                //no records returned
+                MessageBox.Show(err.Message);
             }
             catch (Exception err)
             {

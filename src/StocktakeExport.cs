@@ -167,14 +167,16 @@ namespace CountStock
             // Lets the wait form paint before the modal save dialog blocks the UI thread.
             Application.DoEvents();
 
+            fdExport.FileName = "";
             fdExport.ShowDialog();
             // Cancelling the dialog leaves FileName empty, so nothing is written or archived.
             if (fdExport.FileName != "")
             {
                 string strExportFile = fdExport.FileName;
+                StreamWriter srw = null;
                 try // write checked csv line
                 {
-                    StreamWriter srw = new StreamWriter(strExportFile); // create output file
+                    srw = new StreamWriter(strExportFile); // create output file
                     string strCSVLine = "";
                     // Write column headers first
                     if (cbHasHeaders.Checked)
@@ -206,12 +208,12 @@ namespace CountStock
                                 //create a string from the checked columns
                                 if (boolfirst)
                                 {
-                                    strCSVLine = row.Cells[column].Value.ToString();
+                                    strCSVLine = CsvField(row.Cells[column].Value.ToString());
                                     boolfirst = false;
                                 }
                                 else
                                 {
-                                    strCSVLine = strCSVLine + "," + row.Cells[column].Value.ToString();
+                                    strCSVLine = strCSVLine + "," + CsvField(row.Cells[column].Value.ToString());
                                 }
 
                                 // A row is dropped only when Qty is among the checked columns and
@@ -259,6 +261,7 @@ namespace CountStock
                 }
                 catch (Exception ex)
                 {
+                    if (srw != null) srw.Close();
                     MessageBox.Show("Exception: " + ex.Message);
                     frmStatusForm.Close();
                 }
@@ -268,6 +271,15 @@ namespace CountStock
             {
                 frmStatusForm.Close();
             }
+        }
+
+        /// <summary>
+        /// A value holding a comma, quote or line break is written in quotes, its quotes doubled.
+        /// </summary>
+        private static string CsvField(string strValue)
+        {
+            if (strValue.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0) return strValue;
+            return "\"" + strValue.Replace("\"", "\"\"") + "\"";
         }
 
         private void btnSaveTemplate_Click(object sender, EventArgs e)
@@ -287,6 +299,11 @@ namespace CountStock
             if (strTemplateName == "None" || strTemplateName == "none")
             {
                 MessageBox.Show("Template name cannot be 'None'");
+                return;
+            }
+            if (strTemplateName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                MessageBox.Show("Invalid characters in template name. Please enter a new name", "Error");
                 return;
             }
             string strSearchPath = AppDomain.CurrentDomain.BaseDirectory;

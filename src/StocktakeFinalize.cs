@@ -29,6 +29,8 @@ namespace CountStock
 
 
             RefreshDataGrid();
+            // A stocktake file that can't be read leaves the grid without columns.
+            if (dgStocktake.Columns.Count == 0) return;
 
             foreach (DataGridViewColumn column in dgStocktake.Columns)
             {
@@ -52,7 +54,7 @@ namespace CountStock
 
         /// <summary>
         /// Rebinds the grid to the whole Stock table and formats prices as currency. SQLite errors
-        /// are swallowed, which leaves the previous binding in place.
+        /// are shown, and the previous binding stays in place.
         /// </summary>
         private void RefreshDataGrid()
         {
@@ -74,7 +76,7 @@ namespace CountStock
                     conn.Close();
                     conn.Dispose();
                 }
-                catch (SQLiteException) { }
+                catch (SQLiteException ex) { MessageBox.Show(ex.Message); }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message);
@@ -146,10 +148,11 @@ namespace CountStock
                                     // existing one, and it leaves Qty out. The UPDATE then adds
                                     // the counted quantity to any row matching all three keys.
                                     // COALESCE covers uncounted rows: Qty 5 + 3 gives 8, NULL + 3
-                                    // gives 3, and NULL with a NULL import count gives 0.
+                                    // gives 3, 5 with a NULL import count stays 5, and NULL with a
+                                    // NULL import count gives 0.
                                     sqlite_cmd = new SQLiteCommand("INSERT OR IGNORE INTO Stock (StockID, StockCode, StockBarcode, StockName, Size, Packaging, Department, CostPrice, SellPrice) " +
                                         "VALUES (@strStockID,@strStockCode,@strStockBarcode, @strStockName, @strSize, @strPackaging, @strDepartment, @strCostPrice, @strSellPrice); " +
-                                        "UPDATE Stock SET Qty = COALESCE (Qty+@intQty,@intQty,0) WHERE StockID=@strStockID AND StockCode=@strStockCode AND StockBarcode=@strStockBarcode", sqlite_conn);
+                                        "UPDATE Stock SET Qty = COALESCE (Qty+@intQty,@intQty,Qty,0) WHERE StockID=@strStockID AND StockCode=@strStockCode AND StockBarcode=@strStockBarcode", sqlite_conn);
 
                                     // ToString turns a DBNull text column into an empty string, so
                                     // those keys still match in the WHERE clause.
@@ -269,7 +272,7 @@ namespace CountStock
 
                         RefreshDataGrid();
                     }
-                    catch (SQLiteException) { }
+                    catch (SQLiteException ex) { MessageBox.Show(ex.Message); }
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);

@@ -18,9 +18,11 @@ namespace CountStock
             this.lblStocktake.Text = strStocktake;
             this.strConnectionString = strConnectionString;
             clsSettings.boolIsCreatingStocktake = true;
+            this.FormClosed += (s, e) => clsSettings.boolIsCreatingStocktake = false;
             // The grid's columns come from data binding, so the refresh must run before the column
             // loop and fill weights below.
             this.RefreshDataGrid();
+            if (this.dgStocktake.Columns.Count == 0) return; //the file could not be read
             foreach (DataGridViewColumn column in dgStocktake.Columns)
                 column.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             // Fill weights are relative. Here they total 88, so the column at index 4 gets 30/88,
@@ -56,8 +58,9 @@ namespace CountStock
                 this.dgStocktake.Columns["Qty"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dadStocktake.Dispose();
             }
-            catch (SQLiteException)
+            catch (SQLiteException ex)
             {
+                MessageBox.Show(ex.Message);
             }
             catch (Exception ex)
             {

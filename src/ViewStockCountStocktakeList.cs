@@ -29,6 +29,7 @@ namespace CountStock
             strStockID = ss.strStockID;
             strStockCode = ss.strStockCode;
             strStockBarcode = ss.strStockBarcode;
+            ss.Dispose();
             txtStockCode.Text = strStockCode;
             txtStockBarcode.Text = strStockBarcode;
             txtStockID.Text = strStockID;

@@ -42,10 +42,14 @@ namespace CountStock
                         clsSettings.lstConnectionLogs.Add("Client: Connected: " + TCPclient.Client.RemoteEndPoint.ToString());
                     }
                 }
+                else
+                {
+                    TCPclient.Client.Close();
+                }
             }
             catch (Exception)
             {
-
+                TCPclient.Client.Close();
             }
         }
 
@@ -98,7 +102,11 @@ namespace CountStock
 
                     bytes = new Byte[bufferSize];
                     //receive our stocklist file here
-                    socket.Receive(bytes);//reads the buffer
+                    if (socket.Receive(bytes) == 0)//reads the buffer
+                    {
+                        boolIsConnected = false;//The server has closed the connection
+                        continue;
+                    }
                     strData = Encoding.ASCII.GetString(bytes);
 
                     if (strData.Contains("!ERROR"))
@@ -109,6 +117,7 @@ namespace CountStock
                         }
                         boolIsConnected = false;//The server has closed the connection
                         MessageBox.Show(strData.Replace("!ERROR:", ""));
+                        continue;
                     }
 
                     //This is just so we can ignore the pings from the server
@@ -136,9 +145,11 @@ namespace CountStock
                             clsSettings.lstConnectionLogs.Add("Client: File received by Server");
                             clsSettings.lstConnectionLogs.Add("DEBUG: " + strData);
                         }
+                        // Replies that arrive together are read in one buffer, so each is archived in turn.
+                        foreach (string strReply in strData.Split(new string[] { "action:!filereceived" }, StringSplitOptions.None).Skip(1))
                         try
                         {
-                            string[] strHeaders = strData.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                            string[] strHeaders = strReply.Split(new string[] { "\r\n" }, StringSplitOptions.None);
                             var dictHeaders = new Dictionary<string, string>();
 
                             foreach (var header in strHeaders)

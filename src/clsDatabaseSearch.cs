@@ -71,7 +71,7 @@ namespace CountStock
             {
                 foreach (string filename in Directory.GetFiles(strPath))
                 {
-                    if (filename.Contains(strFilename))
+                    if (Path.GetFileName(filename) == strFilename)
                     {
                         strFullPath = filename;
                     }

@@ -43,6 +43,7 @@ namespace CountStock
                 if(device.socket.Connected == false)
                 {
                     RemoveDevice(device.epDevice.ToString());
+                    device.socket.Close();
                 }
             }
         }
@@ -51,7 +52,7 @@ namespace CountStock
         {
             foreach(clsDevice device in lstConnected)
             {
-                if(device.epDevice.ToString().Contains(strAddress))
+                if(device.epDevice.ToString() == strAddress)
                 {
                     lstConnected.Remove(device);
                     break;
@@ -66,7 +67,7 @@ namespace CountStock
                 using (SQLiteConnection sqlCN = new SQLiteConnection(clsData.sqlDevicesConnectionString))
                 {
                     sqlCN.Open();
-                    SQLiteCommand sqlCommand = new SQLiteCommand("CREATE TABLE IF NOT EXISTS Devices (ID INTEGER PRIMARY KEY, GUID TEXT NOT NULL, Name TEXT NOT NULL )", sqlCN);
+                    SQLiteCommand sqlCommand = new SQLiteCommand("CREATE TABLE IF NOT EXISTS Devices (ID INTEGER PRIMARY KEY, GUID TEXT NOT NULL UNIQUE, Name TEXT NOT NULL )", sqlCN);
                     sqlCommand.ExecuteNonQuery();
                     sqlCommand.Dispose();
                     sqlCN.Close();

@@ -45,6 +45,7 @@ namespace CountStock
                 LoopClients();
             }
             catch (ThreadAbortException) { }//Program closing
+            catch (Exception) when (!boolIsRunning) { }//Stop ends the wait for a connection
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
@@ -90,6 +91,7 @@ namespace CountStock
         public static void Stop()
         {
             boolIsRunning = false;
+            listener.Stop();
         }
 
         static void LoopClients()
@@ -180,7 +182,7 @@ namespace CountStock
 
             foreach (EndPoint obEndPoint in clsTCP.lstConnected)
             {
-                if (obEndPoint.ToString().Contains(connectedClient.strAddress))
+                if (obEndPoint.ToString() == connectedClient.strAddress)
                 {
                     clsTCP.lstConnected.Remove(obEndPoint);
                     break;
@@ -315,7 +317,7 @@ namespace CountStock
                 {
                     
                     is_Active = false;//Something went wrong with the socket lets close it
-                    tcpClient.Client.Disconnect(false);
+                    if (tcpClient.Client.Connected) tcpClient.Client.Disconnect(false);
                     tcpClient.Close();
 
                     if (clsSettings.boolConnectionLogging && tcpClient.Client != null)
@@ -342,7 +344,7 @@ namespace CountStock
 
         public static void SendStockFile(object Client)
         {
-            foreach (var tC in lstConnectedClients)
+            foreach (var tC in lstConnectedClients.ToList())
             {
                 if (((EndPoint) Client).Equals(tC.tcpClient.Client.RemoteEndPoint))
                 {
@@ -361,7 +363,7 @@ namespace CountStock
                 clsSettings.lstConnectionLogs.Add("Server: Sending Message to Client : " + temp.ToString() + " -> " + strData);
             }
 
-            foreach (var tC in lstConnectedClients)
+            foreach (var tC in lstConnectedClients.ToList())
             {
                 if (((EndPoint) Client).Equals(tC.tcpClient.Client.RemoteEndPoint))
                 {

@@ -132,6 +132,8 @@ namespace CountStock
                         { boolIsServer = true; }
                         else {boolIsServer = false;}
                     }
+                    sqlDataReader.Close();
+                    sqlCommand.Dispose();
                     sqlConnection.Close();
 
                     // Images are matched by exact resource name. If no resource matches

@@ -107,7 +107,7 @@ namespace CountStock
             {
                 buffer = new Byte[bufferSize];
 
-                int receiveLength = socket.Receive(buffer, SocketFlags.Partial);
+                int receiveLength = socket.Receive(buffer, Math.Min(bufferSize, contentLength), SocketFlags.Partial);//Reads no further than the file, so the next message stays in the socket
                 if (receiveLength == 0)
                 {
                     break;

@@ -217,12 +217,14 @@ namespace CountStock
         }
 
         /// <summary>
-        /// A null grid row adds nothing, but the slider and labels are still refreshed.
+        /// A null grid row, or one not bound to a DataRowView, adds nothing, but the slider and
+        /// labels are still refreshed.
         /// </summary>
         public void LoadData(DataGridViewRow dRow)
         {
-            if (dRow != null)
-                lstGridRows.Add(GridViewRowToDataRow(dRow));
+            DataRow dr = GridViewRowToDataRow(dRow);
+            if (dr != null)
+                lstGridRows.Add(dr);
             UpdateSlider();
         }
 

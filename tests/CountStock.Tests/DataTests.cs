@@ -106,7 +106,7 @@ namespace CountStock.Tests
             File.Delete(TestApp.BaseDir + "Shop CSV.ctf");
             File.Delete(Path.Combine(TestApp.BaseDir, "Shop CSV.ctf"));
             string strFile = MakeCsv("stock1.csv",
-                "A100,6001001,Cola,BAR,5.50,12.00", "K200,6002001,Burger,KITCHEN,20.00,45.00", "X900,6009001,Old,OBSOLETE,1,2");
+                "A100,6001001,Cola,BAR,5.50,12.00", "K200,6002001,\"Burger, large\",KITCHEN,20.00,45.00", "X900,6009001,Old,OBSOLETE,1,2");
 
             ImportStock frm = null;
             var lstTexts = WithDialogs(() =>
@@ -153,6 +153,7 @@ namespace CountStock.Tests
             DataTable dt = Stock();
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal("Drinks", dt.Select("StockCode='A100'")[0]["Department"]);
+            Assert.Equal("Burger, large", dt.Select("StockCode='K200'")[0]["StockName"]);
 
             // the next file with the same columns is offered the template, which sets everything up.
             // (The test host's BaseDirectory lacks the trailing separator the program's has, so the
@@ -173,6 +174,43 @@ namespace CountStock.Tests
             Assert.Equal("Juice", dt.Select("StockCode='B300'")[0]["StockName"]);
         }
     
+        [Fact]
+        public void ImportThatFailsShowsOnlyTheErrorAndStaysOpen()
+        {
+            TestApp.Start();
+            string strFile = MakeCsv("stock3.csv", "A100,6001001,Cola,BAR,5.50,12.00");
+            var frm = new ImportStock(strFile);
+            var lstTexts = WithDialogs(() =>
+            {
+                clsFormManager.OpenForm(frm);
+                F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSeleted("Code");
+                using (var conn = new System.Data.SQLite.SQLiteConnection(clsData.sqlConnectionString))
+                {
+                    conn.Open();
+                    new System.Data.SQLite.SQLiteCommand("DROP TABLE Stock", conn).ExecuteNonQuery();
+                }
+                F<Button>(frm, "btnImport").PerformClick();
+            }, f => AnswerImportDialogs(f, ""));
+            Assert.Contains("no such table: Stock", Assert.Single(lstTexts));
+            Assert.False(frm.IsDisposed);
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void DatabaseSearchMatchesTheWholeFileName()
+        {
+            string strDir = Path.Combine(Path.GetTempPath(), "countstock-search-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strDir);
+            File.WriteAllText(Path.Combine(strDir, "Copy of EasyPos _be.mdb.bak"), "");
+            MethodInfo miSearch = typeof(clsDatabaseSearch).GetMethod("SearchFile", BindingFlags.NonPublic | BindingFlags.Static);
+            var frmWait = new PleaseWait();
+            Assert.Equal("", miSearch.Invoke(null, new object[] { "EasyPos _be.mdb", strDir, frmWait }));
+            File.WriteAllText(Path.Combine(strDir, "EasyPos _be.mdb"), "");
+            Assert.Equal(Path.Combine(strDir, "EasyPos _be.mdb"), miSearch.Invoke(null, new object[] { "EasyPos _be.mdb", strDir, frmWait }));
+            frmWait.Dispose();
+            Directory.Delete(strDir, true);
+        }
+
         [Fact]
         public void AutoImportFolderOpensImportAndArchivesFile()
         {
@@ -229,6 +267,10 @@ namespace CountStock.Tests
                 F<Button>(frm, "btnAdd").PerformClick();
                 F<Button>(frm, "btnApplyRules").PerformClick();
             }, f => { });
+
+            // A template name that is no valid file name is refused.
+            var lstTexts = WithDialogs(() => F<Button>(frm, "btnSaveTemplate").PerformClick(), f => AnswerImportDialogs(f, "Bar/Drinks"));
+            Assert.Equal(new[] { "Invalid characters in template name. Please enter a new name" }, lstTexts);
 
             DataTable dt = Stock();
             Assert.Equal("Drinks", dt.Select("StockCode='A100'")[0]["Department"]);

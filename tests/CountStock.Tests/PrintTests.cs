@@ -66,6 +66,10 @@ namespace CountStock.Tests
             var lstTexts = TestApp.AnswerMessageBoxes(() => Field<Button>(frmView, "btnPrint").PerformClick());
             Assert.Empty(lstTexts);
             Assert.True(intPages > 1, "pages: " + intPages);
+
+            // Closing the view lets a client send its counts again.
+            frmView.Close();
+            Assert.False(clsSettings.boolIsCreatingStocktake);
         }
     }
 }

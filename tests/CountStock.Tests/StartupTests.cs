@@ -202,7 +202,6 @@ namespace CountStock.Tests
 
             // Stop the server: its catch would show a message box when the test host aborts it.
             clsServer.Stop();
-            new TcpClient("127.0.0.1", clsSettings.intServerPort).Close();
             Assert.True(tServer.Join(5000));
         }
     }

@@ -139,17 +139,32 @@ namespace CountStock.Tests
             var fin = Open<StocktakeFinalize>();
             string strConn = "Data Source=" + TestApp.BaseDir + "Finalize/Shop/" + Today + " Year End.sqlite";
 
-            TestApp.WhenShown(() => Application.OpenForms.OfType<StocktakeCheckedList>().FirstOrDefault(), f =>
+            Action importAll = () =>
             {
-                var clb = Fld<CheckedListBox>(f, "clbStockTakes");
-                for (int i = 0; i < clb.Items.Count; i++) clb.SetItemChecked(i, true);
-                Fld<Button>(f, "btnOK").PerformClick();
-            });
-            Fld<Button>(fin, "btnImport").PerformClick();
+                TestApp.WhenShown(() => Application.OpenForms.OfType<StocktakeCheckedList>().FirstOrDefault(f => f.Visible), f =>
+                {
+                    var clb = Fld<CheckedListBox>(f, "clbStockTakes");
+                    for (int i = 0; i < clb.Items.Count; i++) clb.SetItemChecked(i, true);
+                    Fld<Button>(f, "btnOK").PerformClick();
+                });
+                Fld<Button>(fin, "btnImport").PerformClick();
+            };
+            importAll();
             string strQty = "SELECT StockCode, Qty FROM Stock ORDER BY StockCode";
             Assert.Equal(new[] { "C1:5", "C2:1", "C3:" },
                 Rows(strConn, strQty).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
             Assert.Equal(2, Directory.GetFiles(TestApp.BaseDir + "Stocktakes/Shop/Archive", "*.sqlite").Length);
+
+            // A later count with no quantity for C1 leaves its count as it is.
+            string strCountC = Count("Count C", ("C1", 0));
+            using (var conn = new SQLiteConnection(strCountC))
+            {
+                conn.Open();
+                new SQLiteCommand("UPDATE Stock SET Qty = NULL", conn).ExecuteNonQuery();
+            }
+            SQLiteConnection.ClearAllPools();
+            importAll();
+            Assert.Equal("C1:5", Rows(strConn, strQty).Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).First());
 
             Fld<Button>(fin, "btnViewMissedItems").PerformClick();
             var missed = Fld<DataGridView>(Open<StockViewMissedItems>(), "dgMissedItems");
@@ -172,7 +187,7 @@ namespace CountStock.Tests
             using (var conn = new SQLiteConnection(strConn))
             {
                 conn.Open();
-                new SQLiteCommand("UPDATE Stock SET Qty = ID", conn).ExecuteNonQuery();
+                new SQLiteCommand("UPDATE Stock SET Qty = ID, StockName = 'Tea, \"green\"' WHERE ID = 1; UPDATE Stock SET Qty = ID WHERE ID > 1", conn).ExecuteNonQuery();
             }
             SQLiteConnection.ClearAllPools();
             string strName = Today + " Year End";
@@ -183,21 +198,53 @@ namespace CountStock.Tests
             clsFormManager.OpenForm(exp);
             var clb = Fld<CheckedListBox>(exp, "clbColumns");
             clb.SetItemChecked(clb.Items.IndexOf("StockCode"), true);
+            clb.SetItemChecked(clb.Items.IndexOf("StockName"), true);
             clb.SetItemChecked(clb.Items.IndexOf("Qty"), true);
 
             string strCsv = Path.Combine(Path.GetTempPath(), "stocktake-export.csv");
             File.Delete(strCsv);
             var fd = Fld<SaveFileDialog>(exp, "fdExport");
-            TestApp.WhenShown(() => typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd) as Form, f =>
+            Func<string, System.Collections.Generic.List<string>> export = strButton =>
             {
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = strCsv;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fd, new object[] { null, EventArgs.Empty });
-            });
-            var texts = TestApp.AnswerMessageBoxes(() => Fld<Button>(exp, "btnExport").PerformClick());
+                TestApp.WhenShown(() => typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd) as Form, f =>
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fd)).Text = strCsv;
+                    typeof(FileDialog).GetMethod(strButton, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fd, new object[] { null, EventArgs.Empty });
+                });
+                return TestApp.AnswerMessageBoxes(() => Fld<Button>(exp, "btnExport").PerformClick());
+            };
 
+            // An export whose database can't be archived fails; cancelling the next one writes nothing.
+            string strArchived = TestApp.BaseDir + "Finalize/Shop/Archive/" + strName + ".sqlite";
+            Directory.CreateDirectory(Path.GetDirectoryName(strArchived));
+            File.WriteAllText(strArchived, "");
+            Assert.Contains("Exception", Assert.Single(export("OnClickOpenSaveButton")));
+            File.Delete(strCsv);
+            Assert.Empty(export("OnClickCancelButton"));
+            Assert.False(File.Exists(strCsv));
+            File.Delete(strArchived);
+
+            var texts = export("OnClickOpenSaveButton");
             Assert.Contains("Info", Assert.Single(texts));
-            Assert.Equal(new[] { "C1,1", "C2,2", "C3,3" }, File.ReadAllLines(strCsv).Where(l => l != "StockCode,Qty").ToArray());
-            Assert.True(File.Exists(TestApp.BaseDir + "Finalize/Shop/Archive/" + strName + ".sqlite"));
+            Assert.Equal(new[] { "C1,\"Tea, \"\"green\"\"\",1", "C2,Milk,2", "C3,Sugar,3" }, File.ReadAllLines(strCsv).Where(l => l != "StockCode,StockName,Qty").ToArray());
+            Assert.True(File.Exists(strArchived));
+        }
+
+        [Fact]
+        public void StockCountAndStocktakeThatCannotBeReadShowTheError()
+        {
+            TestApp.Start();
+            string strFile = Path.Combine(Path.GetTempPath(), "countstock-unreadable.sqlite");
+            File.WriteAllText(strFile, "");
+            var texts = TestApp.AnswerMessageBoxes(() =>
+            {
+                new ViewStockCountStocktake("Shop", "Shelf", "Data Source=" + strFile).Dispose();
+                new StocktakeFinalize("Shop", "Year End", "Data Source=" + strFile).Dispose();
+            });
+            clsSettings.boolIsCreatingStocktake = false;
+            Assert.Equal(2, texts.Count);
+            Assert.All(texts, t => Assert.Contains("no such table: Stock", t));
+            File.Delete(strFile);
         }
 
         [Fact]
