@@ -120,8 +120,8 @@ namespace CountStock
                         continue;
                     }
 
-                    //This is just so we can ignore the pings from the server
-                    if (strData.Contains("!Ping"))
+                    //This is just so we can ignore the pings from the server; one read with file-received replies keeps them
+                    if (strData.Contains("!Ping") && !strData.Contains("!filereceived"))
                     {
                         if (clsSettings.boolConnectionLogging)
                         {
@@ -146,7 +146,7 @@ namespace CountStock
                             clsSettings.lstConnectionLogs.Add("DEBUG: " + strData);
                         }
                         // Replies that arrive together are read in one buffer, so each is archived in turn.
-                        foreach (string strReply in strData.Split(new string[] { "action:!filereceived" }, StringSplitOptions.None).Skip(1))
+                        foreach (string strReply in strData.Replace("!Ping", "").Split(new string[] { "action:!filereceived" }, StringSplitOptions.None).Skip(1))
                         try
                         {
                             string[] strHeaders = strReply.Split(new string[] { "\r\n" }, StringSplitOptions.None);
