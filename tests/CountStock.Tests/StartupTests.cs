@@ -183,13 +183,12 @@ namespace CountStock.Tests
             tServer.Start();
             Thread.Sleep(500);
             var lstLogs = Ctl<ListBox>(frm, "lstLogs");
-            using (var client = new TcpClient("127.0.0.1", clsSettings.intServerPort))
+            // The client stays connected until logging is off, so its closing is not logged after Clear.
+            var client = new TcpClient("127.0.0.1", clsSettings.intServerPort);
+            for (int i = 0; i < 50 && !lstLogs.Items.Cast<string>().Any(s => s.StartsWith("Server: Connected: 127.0.0.1")); i++)
             {
-                for (int i = 0; i < 50 && !lstLogs.Items.Cast<string>().Any(s => s.StartsWith("Server: Connected: 127.0.0.1")); i++)
-                {
-                    Thread.Sleep(100);
-                    Application.DoEvents();
-                }
+                Thread.Sleep(100);
+                Application.DoEvents();
             }
             Assert.Contains("Server: Client Found", lstLogs.Items.Cast<string>());
             Assert.Contains(lstLogs.Items.Cast<string>(), s => s.StartsWith("Server: Connected: 127.0.0.1"));
@@ -199,6 +198,7 @@ namespace CountStock.Tests
             Assert.Empty(clsSettings.lstConnectionLogs);
             Ctl<CheckBox>(frm, "chkConnectionLogging").Checked = false;
             Assert.False(clsSettings.boolConnectionLogging);
+            client.Close();
 
             // Stop the server: its catch would show a message box when the test host aborts it.
             clsServer.Stop();
