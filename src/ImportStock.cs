@@ -253,7 +253,7 @@ namespace CountStock
                         //lets flex the linkage so as to incorporate it in the column transversing
                         List<string> lstRealColumns = temp.lstColumns;
                         bool boolCompatible = true;
-                        bool boolGenericCompatilbe = true;
+                        bool boolGenericCompatible = true;
 
                         // A template with linkages is compatible when every import column it links
                         // is among the current columns.
@@ -290,18 +290,18 @@ namespace CountStock
                         {
                             if (!lstRealColumns.Contains(strInputColumn))
                             {
-                                boolGenericCompatilbe = false;
+                                boolGenericCompatible = false;
                                 break;
                             }
                         }
 
                         if (lstGenericNames.Count != lstRealColumns.Count)
                         {
-                            boolGenericCompatilbe = false;
+                            boolGenericCompatible = false;
                         }
 
                         //If the template is compatible with the current input then lets add it to the list that the user will be able to select from
-                        if (boolCompatible == true || boolGenericCompatilbe == true)
+                        if (boolCompatible == true || boolGenericCompatible == true)
                         {
                             cbTemplate.Items.Add(temp.strName);
                             lstValidTemplates.Add(temp.strName);
@@ -335,15 +335,15 @@ namespace CountStock
             // current setup instead of merging with it.
             dgRules.Rows.Clear();
             dgDataRules.Rows.Clear();
-            ucStockID.ClearSeleted();
-            ucStockCode.ClearSeleted();
-            ucStockBarcode.ClearSeleted();
-            ucStockName.ClearSeleted();
-            ucSize.ClearSeleted();
-            ucPackaging.ClearSeleted();
-            ucDepartment.ClearSeleted();
-            ucCostPrice.ClearSeleted();
-            ucSellPrice.ClearSeleted();
+            ucStockID.ClearSelected();
+            ucStockCode.ClearSelected();
+            ucStockBarcode.ClearSelected();
+            ucStockName.ClearSelected();
+            ucSize.ClearSelected();
+            ucPackaging.ClearSelected();
+            ucDepartment.ClearSelected();
+            ucCostPrice.ClearSelected();
+            ucSellPrice.ClearSelected();
 
             // Choosing "None" re-runs the filter with the now empty rule list, which brings back
             // the unfiltered data.
@@ -403,39 +403,39 @@ namespace CountStock
             {
                 if (ucStockID.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucStockID.SetItemSeleted(link.strImportColumn);
+                    ucStockID.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucStockCode.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucStockCode.SetItemSeleted(link.strImportColumn);
+                    ucStockCode.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucStockBarcode.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucStockBarcode.SetItemSeleted(link.strImportColumn);
+                    ucStockBarcode.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucStockName.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucStockName.SetItemSeleted(link.strImportColumn);
+                    ucStockName.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucSize.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucSize.SetItemSeleted(link.strImportColumn);
+                    ucSize.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucPackaging.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucPackaging.SetItemSeleted(link.strImportColumn);
+                    ucPackaging.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucDepartment.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucDepartment.SetItemSeleted(link.strImportColumn);
+                    ucDepartment.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucCostPrice.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucCostPrice.SetItemSeleted(link.strImportColumn);
+                    ucCostPrice.SetItemSelected(link.strImportColumn);
                 }
                 else if (ucSellPrice.ucHeading.Equals(link.strLocalColumn))
                 {
-                    ucSellPrice.SetItemSeleted(link.strImportColumn);
+                    ucSellPrice.SetItemSelected(link.strImportColumn);
                 }
             }
         }

@@ -197,9 +197,9 @@ namespace CountStock
                 t1.IsBackground = true;
                 t1.Start();
 
-                clsSettings.tBraodcast = new Thread(clsServer.StartBroadcast);
-                clsSettings.tBraodcast.IsBackground = true;
-                clsSettings.tBraodcast.Start();
+                clsSettings.tBroadcast = new Thread(clsServer.StartBroadcast);
+                clsSettings.tBroadcast.IsBackground = true;
+                clsSettings.tBroadcast.Start();
             }
             else
             {

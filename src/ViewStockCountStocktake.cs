@@ -8,7 +8,7 @@ namespace CountStock
     public partial class ViewStockCountStocktake : Form
     {
         private string strConnectionString;
-        private int intHighlightCout = 0;
+        private int intHighlightCount = 0;
         
         
         public ViewStockCountStocktake(string strLocation, string strStocktake, string strConnectionString)
@@ -43,12 +43,12 @@ namespace CountStock
         
         void RefreshDataGrid()
         {
-            SQLiteConnection cnnSDLite = new SQLiteConnection(this.strConnectionString);
+            SQLiteConnection cnnSQLite = new SQLiteConnection(this.strConnectionString);
             try
             {
-                cnnSDLite.Open();
+                cnnSQLite.Open();
                 System.Data.DataSet setStocktake = new System.Data.DataSet();
-                SQLiteDataAdapter dadStocktake = new SQLiteDataAdapter("SELECT * from Stock;", cnnSDLite);
+                SQLiteDataAdapter dadStocktake = new SQLiteDataAdapter("SELECT * from Stock;", cnnSQLite);
                 dadStocktake.Fill(setStocktake);
                 this.dgStocktake.DataSource = setStocktake.Tables[0].DefaultView;
                 this.dgStocktake.Columns["CostPrice"].DefaultCellStyle.Format = "c";
@@ -68,8 +68,8 @@ namespace CountStock
             }
             // This runs after either catch, so the connection is closed whether the fill succeeded
             // or not.
-            cnnSDLite.Close();
-            cnnSDLite.Dispose();
+            cnnSQLite.Close();
+            cnnSQLite.Dispose();
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -145,21 +145,21 @@ namespace CountStock
                 e.CellStyle.BackColor = Color.LightBlue;
                 // The count grows once for each matching cell each time it is formatted, including
                 // on scrolling and repaints.
-                this.intHighlightCout++;
+                this.intHighlightCount++;
             }
         }
 
         private void btnApply_Click(object sender, EventArgs e)
         {
             // The count is reset before Refresh so it reflects only the repaint that follows.
-            this.intHighlightCout = 0;
+            this.intHighlightCount = 0;
             this.dgStocktake.Refresh();
         }
 
         private void btnClear_Click(object sender, EventArgs e)
         {
             this.txtData.Text = "";
-            this.intHighlightCout = 0;
+            this.intHighlightCount = 0;
             this.dgStocktake.Refresh();
         }
 

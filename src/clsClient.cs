@@ -20,10 +20,10 @@ namespace CountStock
         static Socket socket;
 
 
-        public static void Start(string strServerAddres, int intServerPort)
+        public static void Start(string strServerAddress, int intServerPort)
         {
 
-            strServerAddress = strServerAddres;
+            clsClient.strServerAddress = strServerAddress;
             clsClient.intServerPort = intServerPort;
             try
             {

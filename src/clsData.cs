@@ -307,12 +307,12 @@ namespace CountStock
         /// Looks in a count file for a row with all three identifiers equal and a non-null Qty. An
         /// error is shown and reported as false, the same as not found.
         /// </summary>
-        public static bool DoesItemExistInCount(string strStockID, string strStockCode, string strStockBarcode, string strDatabsePath)
+        public static bool DoesItemExistInCount(string strStockID, string strStockCode, string strStockBarcode, string strDatabasePath)
         {
             bool boolDoesItemExistInCount = false;
             // This method takes a file path and builds the connection string itself.
             // AddStocktakeRecord instead expects a full connection string.
-            string strConnectionString = "Data Source=" + strDatabsePath;
+            string strConnectionString = "Data Source=" + strDatabasePath;
             string strSQL = "SELECT "+
                 "Qty "+
                 "FROM "+

@@ -45,7 +45,7 @@ namespace CountStock
         public static List<string> lstConnectionLogs = new List<string>();
         public static bool boolConnectionLogging = false;
 
-        public static Thread tBraodcast;
+        public static Thread tBroadcast;
         public static string strBackground;
         public static Image imgBackground;
         public static bool boolIsServer;

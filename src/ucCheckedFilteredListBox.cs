@@ -48,13 +48,13 @@ namespace CountStock
             FillList();
         }
 
-        public void ClearSeleted()
+        public void ClearSelected()
         {
             lstChecked.Clear();
             FillList();
         }
 
-        public void SetItemSeleted(string strItem)
+        public void SetItemSelected(string strItem)
         {
             if (lstItems.Contains(strItem) && !lstChecked.Contains(strItem))
             {

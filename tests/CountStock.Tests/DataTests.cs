@@ -137,11 +137,11 @@ namespace CountStock.Tests
 
                 // linkage
                 F<Button>(frm, "btnNext2").PerformClick();
-                F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSeleted("Code");
-                F<ucCheckedFilteredListBox>(frm, "ucStockBarcode").SetItemSeleted("Barcode");
-                F<ucCheckedFilteredListBox>(frm, "ucStockName").SetItemSeleted("Description");
-                F<ucCheckedFilteredListBox>(frm, "ucDepartment").SetItemSeleted("Dept");
-                F<ucCheckedFilteredListBox>(frm, "ucSellPrice").SetItemSeleted("Sell");
+                F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSelected("Code");
+                F<ucCheckedFilteredListBox>(frm, "ucStockBarcode").SetItemSelected("Barcode");
+                F<ucCheckedFilteredListBox>(frm, "ucStockName").SetItemSelected("Description");
+                F<ucCheckedFilteredListBox>(frm, "ucDepartment").SetItemSelected("Dept");
+                F<ucCheckedFilteredListBox>(frm, "ucSellPrice").SetItemSelected("Sell");
 
                 F<Button>(frm, "btnSaveTemplate").PerformClick();
                 Assert.True(File.Exists(TestApp.BaseDir + "Shop CSV.ctf"));
@@ -183,7 +183,7 @@ namespace CountStock.Tests
             var lstTexts = WithDialogs(() =>
             {
                 clsFormManager.OpenForm(frm);
-                F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSeleted("Code");
+                F<ucCheckedFilteredListBox>(frm, "ucStockCode").SetItemSelected("Code");
                 using (var conn = new System.Data.SQLite.SQLiteConnection(clsData.sqlConnectionString))
                 {
                     conn.Open();
@@ -236,7 +236,7 @@ namespace CountStock.Tests
                     // wait until the file is loaded and no dialog of its own is open
                     if (F<DataGridView>(f, "dgStockTable").RowCount == 0 ||
                         Application.OpenForms.Cast<Form>().Last(x => x.Modal) != f) return false;
-                    F<ucCheckedFilteredListBox>(f, "ucStockCode").SetItemSeleted("Code");
+                    F<ucCheckedFilteredListBox>(f, "ucStockCode").SetItemSelected("Code");
                     F<Button>(f, "btnImport").PerformClick();
                 }
                 else AnswerImportDialogs(f, "");
@@ -364,7 +364,7 @@ namespace CountStock.Tests
             Assert.Equal(new[] { "Unit", "Size" }, uc.GetChecked());
             Assert.Equal(2, uc.GetCount());
             Assert.True(clbItems.GetItemChecked(clbItems.Items.IndexOf("Unit")));
-            uc.ClearSeleted();
+            uc.ClearSelected();
             Assert.Equal(0, uc.GetCount());
             Assert.Empty(clbItems.CheckedItems);
             frm.Dispose();
