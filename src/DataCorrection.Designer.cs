@@ -30,8 +30,8 @@ namespace CountStock
         {
             this.components = new System.ComponentModel.Container();
             this.pnlTopButtons = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
             this.btnStocktake = new System.Windows.Forms.Button();
+            this.btnStockCount = new System.Windows.Forms.Button();
             this.btnMainData = new System.Windows.Forms.Button();
             this.btnSaveTemplate = new System.Windows.Forms.Button();
             this.lblTemplate = new System.Windows.Forms.Label();
@@ -70,35 +70,35 @@ namespace CountStock
             // pnlTopButtons
             // 
             this.pnlTopButtons.BackColor = System.Drawing.Color.Silver;
-            this.pnlTopButtons.Controls.Add(this.button1);
             this.pnlTopButtons.Controls.Add(this.btnStocktake);
+            this.pnlTopButtons.Controls.Add(this.btnStockCount);
             this.pnlTopButtons.Controls.Add(this.btnMainData);
             this.pnlTopButtons.Location = new System.Drawing.Point(5, 1);
             this.pnlTopButtons.Name = "pnlTopButtons";
             this.pnlTopButtons.Size = new System.Drawing.Size(340, 47);
             this.pnlTopButtons.TabIndex = 0;
             // 
-            // button1
-            // 
-            this.button1.Location = new System.Drawing.Point(212, 11);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(111, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "&Stocktake";
-            this.ttHandler.SetToolTip(this.button1, "Change data in a Stocktake");
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
-            // 
             // btnStocktake
             // 
-            this.btnStocktake.Location = new System.Drawing.Point(107, 11);
+            this.btnStocktake.Location = new System.Drawing.Point(212, 11);
             this.btnStocktake.Name = "btnStocktake";
-            this.btnStocktake.Size = new System.Drawing.Size(99, 23);
-            this.btnStocktake.TabIndex = 1;
-            this.btnStocktake.Text = "&Stock count";
-            this.ttHandler.SetToolTip(this.btnStocktake, "Change data in a Stock Count");
+            this.btnStocktake.Size = new System.Drawing.Size(111, 23);
+            this.btnStocktake.TabIndex = 2;
+            this.btnStocktake.Text = "&Stocktake";
+            this.ttHandler.SetToolTip(this.btnStocktake, "Change data in a Stocktake");
             this.btnStocktake.UseVisualStyleBackColor = true;
             this.btnStocktake.Click += new System.EventHandler(this.btnStocktake_Click);
+            // 
+            // btnStockCount
+            // 
+            this.btnStockCount.Location = new System.Drawing.Point(107, 11);
+            this.btnStockCount.Name = "btnStockCount";
+            this.btnStockCount.Size = new System.Drawing.Size(99, 23);
+            this.btnStockCount.TabIndex = 1;
+            this.btnStockCount.Text = "&Stock count";
+            this.ttHandler.SetToolTip(this.btnStockCount, "Change data in a Stock Count");
+            this.btnStockCount.UseVisualStyleBackColor = true;
+            this.btnStockCount.Click += new System.EventHandler(this.btnStockCount_Click);
             // 
             // btnMainData
             // 
@@ -443,9 +443,9 @@ namespace CountStock
         #endregion
 
         private System.Windows.Forms.Panel pnlTopButtons;
-        private System.Windows.Forms.Button btnStocktake;
+        private System.Windows.Forms.Button btnStockCount;
         private System.Windows.Forms.Button btnMainData;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnStocktake;
         private System.Windows.Forms.Button btnSaveTemplate;
         private System.Windows.Forms.Label lblTemplate;
         private System.Windows.Forms.ComboBox cbTemplate;

@@ -578,7 +578,7 @@ namespace CountStock
         }
 
         //Hocks to select a stock count
-        private void btnStocktake_Click(object sender, EventArgs e)
+        private void btnStockCount_Click(object sender, EventArgs e)
         {
             //Open stocklist to select a stocktake
             StocktakeList StockTakeforStockTaking = new StocktakeList(false, false, true);
@@ -602,7 +602,7 @@ namespace CountStock
         }
 
         //Sets up the form for a stocktake
-        private void button1_Click(object sender, EventArgs e)
+        private void btnStocktake_Click(object sender, EventArgs e)
         {
             //Open stocklist to select a stocktake
             StocktakeList StockTakeforStockTaking = new StocktakeList(true, false, true);

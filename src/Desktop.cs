@@ -176,7 +176,7 @@ namespace CountStock
 
         private delegate void SetLabelTextCallback(Label label, string text);
 
-        private delegate void SetEndPointCallback(List<clsDevice> lstConnected);
+        private delegate void SetClientListCallback(List<clsDevice> lstConnected);
 
         private void CheckAutoImport()
         {
@@ -230,7 +230,7 @@ namespace CountStock
             {
                 if (this.InvokeRequired)
                 {
-                    var d = new SetEndPointCallback(this.SetClientList);
+                    var d = new SetClientListCallback(this.SetClientList);
                     this.Invoke(d, new object[] { lstConnected });
                 }
                 else

@@ -234,7 +234,7 @@ namespace CountStock
             sl.ShowDialog();
         }
 
-        private void SettingsToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             clsFormManager.OpenForm(new Settings());
         }

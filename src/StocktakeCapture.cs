@@ -283,8 +283,8 @@ namespace CountStock
             {
                 if (frm.Name == "wizStocktakePg3")
                 {
-                    CountStock.wizStocktakePg3 WSTk3 = (CountStock.wizStocktakePg3)frm;
-                    WSTk3.SetStep(intStep);
+                    wizStocktakePg3 wiz = (wizStocktakePg3)frm;
+                    wiz.SetStep(intStep);
                 }
             }
         }

@@ -103,11 +103,11 @@ namespace CountStock
         {
             DirectoryInfo di = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             FileInfo[] fi = di.GetFiles("*.cte");
-            FileInfo[] di2 = di.GetFiles("*.dte");
+            FileInfo[] fiDefault = di.GetFiles("*.dte");
             List<string> strList = new List<string>();
 
             // Default (.dte) templates are listed before user (.cte) templates.
-            foreach (FileInfo file in di2)
+            foreach (FileInfo file in fiDefault)
             {
                 strList.Add(file.Name.Replace(".dte", ""));
             }
@@ -135,11 +135,11 @@ namespace CountStock
                 int index = clbColumns.SelectedIndex - 1;
                 // The check state is read before Remove, because the reinserted item comes back
                 // unchecked.
-                CheckState boolChecked = clbColumns.GetItemCheckState(clbColumns.SelectedIndex);
+                CheckState checkState = clbColumns.GetItemCheckState(clbColumns.SelectedIndex);
                 clbColumns.Items.Remove(selected);
                 clbColumns.Items.Insert(index, selected);
                 clbColumns.SelectedIndex = index;
-                clbColumns.SetItemCheckState(clbColumns.SelectedIndex, boolChecked);
+                clbColumns.SetItemCheckState(clbColumns.SelectedIndex, checkState);
             }
         }
 
@@ -151,11 +151,11 @@ namespace CountStock
                 // Once the item is removed, its lower neighbour moves up to the old index, so
                 // inserting at old index + 1 places the item after it.
                 int index = clbColumns.SelectedIndex + 1;
-                CheckState boolChecked = clbColumns.GetItemCheckState(clbColumns.SelectedIndex);
+                CheckState checkState = clbColumns.GetItemCheckState(clbColumns.SelectedIndex);
                 clbColumns.Items.Remove(selected);
                 clbColumns.Items.Insert(index, selected);
                 clbColumns.SelectedIndex = index;
-                clbColumns.SetItemCheckState(clbColumns.SelectedIndex, boolChecked);
+                clbColumns.SetItemCheckState(clbColumns.SelectedIndex, checkState);
             }
         }
 
@@ -201,7 +201,7 @@ namespace CountStock
                         {
                             strCSVLine = "";
                             bool boolfirst = true;
-                            bool booZero = true;
+                            bool boolWriteLine = true;
 
                             foreach (string column in clbColumns.CheckedItems)
                             {
@@ -220,12 +220,12 @@ namespace CountStock
                                 // its value is blank. With Qty unchecked, every row is written.
                                 if (column == "Qty" && row.Cells[column].Value.ToString() == "")
                                 {
-                                    booZero = false;
+                                    boolWriteLine = false;
                                 }
                             }
                             // If no columns are checked the line stays empty, so nothing is
                             // written for that row.
-                            if (booZero && strCSVLine != "")
+                            if (boolWriteLine && strCSVLine != "")
                             {
                                 intLinesWritten++;
                                 srw.WriteLine(strCSVLine); // write it
@@ -335,17 +335,17 @@ namespace CountStock
             //Populate List of Columns
             List<ColumnChecked> lstColumns = new List<ColumnChecked>();
             // Saves the header-line setting together with the column order and check states.
-            bool boolActive = cbHasHeaders.Checked;
+            bool boolHeader = cbHasHeaders.Checked;
             for (int i = 0; i < clbColumns.Items.Count; i++)
             {
                 ColumnChecked chSingle = new ColumnChecked(clbColumns.Items[i].ToString(), clbColumns.GetItemChecked(i));
                 lstColumns.Add(chSingle);
             }
 
-            var blankedClassObject = new clsExportTemplate(strTemplateName, boolActive, lstColumns);
-            var stringifiedObject = JsonConvert.SerializeObject(blankedClassObject);
+            var exportTemplate = new clsExportTemplate(strTemplateName, boolHeader, lstColumns);
+            var strJson = JsonConvert.SerializeObject(exportTemplate);
             // Any existing .cte file with the same name is overwritten.
-            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + strTemplateName + ".cte", stringifiedObject);
+            File.WriteAllText(AppDomain.CurrentDomain.BaseDirectory + strTemplateName + ".cte", strJson);
         }
 
         private void cbTemplate_SelectedIndexChanged(object sender, EventArgs e)
