@@ -99,15 +99,13 @@ namespace CountStock
             // With no location chosen, the new form opens without a preset location.
             if (cmbLocation.Text == "")
             {
-                var frmStocktakeNew = new StocktakeNew(boolIsFinalize);
-                clsFormManager.OpenForm(frmStocktakeNew);
-                 stockTakeNew = frmStocktakeNew;
+                stockTakeNew = new StocktakeNew(boolIsFinalize);
+                clsFormManager.OpenForm(stockTakeNew);
             }
             else
             {
-                var frmStocktakeNew = new StocktakeNew(cmbLocation.Text, boolIsFinalize);
-                clsFormManager.OpenForm(frmStocktakeNew);
-                stockTakeNew = frmStocktakeNew;
+                stockTakeNew = new StocktakeNew(cmbLocation.Text, boolIsFinalize);
+                clsFormManager.OpenForm(stockTakeNew);
             }
 
             if (wiz != null)
@@ -267,11 +265,10 @@ namespace CountStock
                     }
                     else
                     {
-                        string sqlConnection = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "Finalize\\" +
-                                               cmbLocation.Text + "\\" + lstStockTakes.SelectedItem + ".sqlite";
                         // Correction mode opens nothing. The caller reads these three public
                         // fields after this form closes.
-                        sqlConnectionString = sqlConnection;
+                        sqlConnectionString = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "Finalize\\" +
+                                              cmbLocation.Text + "\\" + lstStockTakes.SelectedItem + ".sqlite";
                         strDescription = lstStockTakes.SelectedItem.ToString();
                         strLocation = cmbLocation.Text;
                         Close();
@@ -315,9 +312,8 @@ namespace CountStock
                     }
                     else
                     {
-                        string sqlConnection = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "Stocktakes\\" +
-                                               cmbLocation.Text + "\\" + lstStockTakes.SelectedItem + ".sqlite";
-                        sqlConnectionString = sqlConnection;
+                        sqlConnectionString = "Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "Stocktakes\\" +
+                                              cmbLocation.Text + "\\" + lstStockTakes.SelectedItem + ".sqlite";
                         strDescription = lstStockTakes.SelectedItem.ToString();
                         strLocation = cmbLocation.Text;
                         Close();

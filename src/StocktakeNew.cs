@@ -131,8 +131,7 @@ namespace CountStock
 
             if (!boolIsFinalize)
             {
-                string newStocktakeDatabase;
-                newStocktakeDatabase = clsData.CreateNewStocktakeFile(cmbLocation.Text, txtDescription.Text);
+                string newStocktakeDatabase = clsData.CreateNewStocktakeFile(cmbLocation.Text, txtDescription.Text);
 
                 var frmStocktake =
                     new StocktakeCapture(cmbLocation.Text, txtDescription.Text, newStocktakeDatabase);
@@ -153,8 +152,7 @@ namespace CountStock
             }
             else
             {
-                string newStocktakeDatabase;
-                newStocktakeDatabase = clsData.CreateNewStocktakeFinalizeFile(cmbLocation.Text, txtDescription.Text);
+                string newStocktakeDatabase = clsData.CreateNewStocktakeFinalizeFile(cmbLocation.Text, txtDescription.Text);
 
                 // The finalise form gets the description with an eight-digit yyyyMMdd date and a
                 // space in front. The capture form gets the bare description.

@@ -124,9 +124,8 @@ namespace CountStock
                 {
                     SQLiteCommand sqlCommand = new SQLiteCommand(strSQL, sqlConnection);
                     sqlCommand.CommandType = CommandType.Text;
-                    int intStockCount = 0;
                     // COUNT(*) comes back as a 64-bit integer and is narrowed to int here.
-                    intStockCount = System.Convert.ToInt32(sqlCommand.ExecuteScalar());
+                    int intStockCount = System.Convert.ToInt32(sqlCommand.ExecuteScalar());
                     sqlCommand.Dispose();
                     sqlConnection.Close();
                     sqlConnection.Dispose();
@@ -565,8 +564,8 @@ string strPackaging, string strDepartment, string strCostPrice, string strSellPr
         {
             string strFolderName = "Finalize\\" + strLocation;
             System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + strFolderName);
-            string strExistingFile = @"" + AppDomain.CurrentDomain.BaseDirectory + "data.sqlite";
-            string strDestinationFile = @"" + AppDomain.CurrentDomain.BaseDirectory + strFolderName + "\\" + System.DateTime.Now.ToString("yyyyMMdd") + " " + strDescription + ".sqlite";
+            string strExistingFile = AppDomain.CurrentDomain.BaseDirectory + "data.sqlite";
+            string strDestinationFile = AppDomain.CurrentDomain.BaseDirectory + strFolderName + "\\" + System.DateTime.Now.ToString("yyyyMMdd") + " " + strDescription + ".sqlite";
 
             // Copy does not overwrite, so finalizing the same location and description twice on
             // one day throws here. Nothing in this method catches it.
@@ -584,14 +583,14 @@ string strPackaging, string strDepartment, string strCostPrice, string strSellPr
                 string strPendingFolder = "Finalize\\"+strLocation+"\\Pending";
                 System.IO.Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + strPendingFolder);
 
-                string strDestinationFile = @"" + AppDomain.CurrentDomain.BaseDirectory + strPendingFolder + "\\" + strFileName;
+                string strDestinationFile = AppDomain.CurrentDomain.BaseDirectory + strPendingFolder + "\\" + strFileName;
                 int intFileNameAppend = 0;
                 // Nothing in Pending is overwritten. For example, if "X.sqlite" and
                 // "Copy(1)X.sqlite" both exist, the file lands as "Copy(2)X.sqlite".
                 while (File.Exists(strDestinationFile))
                 {
                     intFileNameAppend++;
-                    strDestinationFile = @"" + AppDomain.CurrentDomain.BaseDirectory + strPendingFolder + @"\Copy(" + intFileNameAppend.ToString() + ")" + strFileName;
+                    strDestinationFile = AppDomain.CurrentDomain.BaseDirectory + strPendingFolder + @"\Copy(" + intFileNameAppend.ToString() + ")" + strFileName;
                 }
                 System.IO.File.Move(strPath, strDestinationFile);
                 return true;

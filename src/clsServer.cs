@@ -342,11 +342,11 @@ namespace CountStock
             return strFullPath;
         }
 
-        public static void SendStockFile(object Client)
+        public static void SendStockFile(EndPoint epClient)
         {
             foreach (var tC in lstConnectedClients.ToList())
             {
-                if (((EndPoint) Client).Equals(tC.tcpClient.Client.RemoteEndPoint))
+                if (epClient.Equals(tC.tcpClient.Client.RemoteEndPoint))
                 {
                     clsTCP.SendFile("data.sqlite", AppDomain.CurrentDomain.BaseDirectory + "data.sqlite", tC.tcpClient);
                     break;
@@ -354,18 +354,17 @@ namespace CountStock
             }
         }
 
-        public static void Send(object Client, string strData)
+        public static void Send(EndPoint epClient, string strData)
         {
 
             if (clsSettings.boolConnectionLogging)
             {
-                EndPoint temp = (EndPoint) Client;
-                clsSettings.lstConnectionLogs.Add("Server: Sending Message to Client : " + temp.ToString() + " -> " + strData);
+                clsSettings.lstConnectionLogs.Add("Server: Sending Message to Client : " + epClient.ToString() + " -> " + strData);
             }
 
             foreach (var tC in lstConnectedClients.ToList())
             {
-                if (((EndPoint) Client).Equals(tC.tcpClient.Client.RemoteEndPoint))
+                if (epClient.Equals(tC.tcpClient.Client.RemoteEndPoint))
                 {
                     byte[] buffer = Encoding.ASCII.GetBytes(strData);
                     tC.tcpClient.Client.Send(buffer);

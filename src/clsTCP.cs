@@ -27,7 +27,7 @@ namespace CountStock
                     Byte[] headerBuffer = null;
 
 
-                    int numPackets = Convert.ToInt32(Math.Ceiling((double)fStream.Length / (double)loopBufferSize));
+                    int numPackets = Convert.ToInt32(Math.Ceiling((double)fStream.Length / loopBufferSize));
                     tcpNode.SendTimeout = 600000;
                     tcpNode.ReceiveTimeout = 600000;
 
