@@ -28,9 +28,9 @@ namespace CountStock
                 dgStock.Columns[1].FillWeight = 4;//StockCode
                 dgStock.Columns[2].FillWeight = 10;//StockBarcode
                 dgStock.Columns[3].FillWeight = 30;//StockName
-                dgStock.Columns[4].FillWeight = 4;//UoM
-                dgStock.Columns[5].FillWeight = 4;//PurchaseQty
-                dgStock.Columns[6].FillWeight = 10;//Packaging
+                dgStock.Columns[4].FillWeight = 4;//Size
+                dgStock.Columns[5].FillWeight = 4;//Packaging
+                dgStock.Columns[6].FillWeight = 10;//Department
                 dgStock.Columns[7].FillWeight = 8;//CostPrice
                 dgStock.Columns[8].FillWeight = 8;//SellPrice
             }

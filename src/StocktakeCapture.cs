@@ -160,8 +160,8 @@ namespace CountStock
                 // Field indexes 0 to 8 must match the parameter order of AddStocktakeRecord shown
                 // below.
                 DataRow dr = ucStockDetails.GetCurrentRecord();
-                //string strStockID, string strLocation, string strTakenOn, string strStockCode, string strStockBarcode, string strStockName, string strDepartment, 
-                //double dCostPrice, double dSellPrice, int intQty, string strConnectionString
+                //string strStockID, string strStockCode, string strStockBarcode, string strStockName, string strSize, string strPackaging, string strDepartment,
+                //double dblCostPrice, double dblSellPrice, int intQty, string strConnectionString
                 clsData.AddStocktakeRecord(
                     dr.Field<string>(0), 
                     dr.Field<string>(1),

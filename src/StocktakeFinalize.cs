@@ -39,17 +39,17 @@ namespace CountStock
 
             // These indexes assume the column order that SELECT * returns from Stock. They must
             // run after RefreshDataGrid, because the grid creates its columns when it binds.
-            dgStocktake.Columns[0].FillWeight = 4; //StockID
-            dgStocktake.Columns[1].FillWeight = 4; //StockCode
-            dgStocktake.Columns[2].FillWeight = 4; //StockBarcode
-            dgStocktake.Columns[3].FillWeight = 10; //StockName
-            dgStocktake.Columns[4].FillWeight = 30; //Size
-            dgStocktake.Columns[5].FillWeight = 4; //Packaging
-            dgStocktake.Columns[6].FillWeight = 4; //Department
-            dgStocktake.Columns[7].FillWeight = 8; //CostPrice
-            dgStocktake.Columns[8].FillWeight = 8;//SellPrice
-            dgStocktake.Columns[9].FillWeight = 8; //Qty
-            dgStocktake.Columns[10].FillWeight = 4; //Missed
+            dgStocktake.Columns[0].FillWeight = 4; //ID
+            dgStocktake.Columns[1].FillWeight = 4; //StockID
+            dgStocktake.Columns[2].FillWeight = 4; //StockCode
+            dgStocktake.Columns[3].FillWeight = 10; //StockBarcode
+            dgStocktake.Columns[4].FillWeight = 30; //StockName
+            dgStocktake.Columns[5].FillWeight = 4; //Size
+            dgStocktake.Columns[6].FillWeight = 4; //Packaging
+            dgStocktake.Columns[7].FillWeight = 8; //Department
+            dgStocktake.Columns[8].FillWeight = 8;//CostPrice
+            dgStocktake.Columns[9].FillWeight = 8; //SellPrice
+            dgStocktake.Columns[10].FillWeight = 4; //Qty
         }
 
         /// <summary>
