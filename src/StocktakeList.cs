@@ -192,7 +192,7 @@ namespace CountStock
 
                         // Insert(0) reverses the enumeration order. The item text is the file name
                         // without ".sqlite", and OpenSelectedStocktake rebuilds the path from it.
-                        foreach (var f in info) lstStockTakes.Items.Insert(0, f.Name.ToString().Replace(".sqlite", ""));
+                        foreach (var f in info) lstStockTakes.Items.Insert(0, f.Name.Replace(".sqlite", ""));
                     }
                 }
             }
@@ -207,7 +207,7 @@ namespace CountStock
                         {
                             var info = dir.GetFiles("*.sqlite");
 
-                            foreach (var f in info) lstStockTakes.Items.Insert(0, f.Name.ToString().Replace(".sqlite", ""));
+                            foreach (var f in info) lstStockTakes.Items.Insert(0, f.Name.Replace(".sqlite", ""));
                         }
                     }
                     else
@@ -218,7 +218,7 @@ namespace CountStock
                         {
                             var info = dir.GetFiles("*.sqlite");
 
-                            foreach (var f in info) lstStockTakes.Items.Insert(0, f.Name.ToString().Replace(".sqlite", ""));
+                            foreach (var f in info) lstStockTakes.Items.Insert(0, f.Name.Replace(".sqlite", ""));
                         }
                     }
             }

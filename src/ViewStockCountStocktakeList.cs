@@ -80,7 +80,7 @@ namespace CountStock
                     // Replace strips every ".sqlite" in the name, not only the extension;
                     // "May.sqlite" shows as "May". This display name is also the key GetPath
                     // matches on.
-                    cd.strName = fi.Name.ToString().Replace(".sqlite", "");
+                    cd.strName = fi.Name.Replace(".sqlite", "");
                     cd.strFullPath = fi.FullName;
                     // Inserting at index 0 reverses the order the directory returns files in, so
                     // the last file enumerated is listed first.
@@ -94,7 +94,7 @@ namespace CountStock
                 foreach (FileInfo fi in dir.GetFiles("*.sqlite"))
                 {
                     clsCountDetails cd = new clsCountDetails();
-                    cd.strName = fi.Name.ToString().Replace(".sqlite", "");
+                    cd.strName = fi.Name.Replace(".sqlite", "");
                     cd.strFullPath = fi.FullName;
                     StockCounts.Insert(0, cd);
                 }
